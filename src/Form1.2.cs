@@ -8,27 +8,26 @@ using Microsoft.Win32;
 namespace G_Rays_I_solnolix {
     public partial class Form1 : Form {
         /// <summary>
-        /// Handlers are added to and removed from the delegate field a under a lock on the form, so
-        /// serial-thread reads of a never see a half-updated list.
+        /// Handlers are added to and removed from the delegate field interfaceUpdateHandler under a lock
+        /// on the form, so serial-thread reads of it never see a half-updated list.
         /// </summary>
         public event HandleInterfaceUpdateDelegate DataReceived {                       //系統事件
             [MethodImpl(MethodImplOptions.Synchronized)]
             add {
-                a += value;
+                interfaceUpdateHandler += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                a -= value;
+                interfaceUpdateHandler -= value;
             }
         }
         public byte[] UBXReadBuffer = new byte[200];
-        private System.ComponentModel.IContainer components = null;
         public Form1() {
             InitializeComponent();
             Fg_SPConnectorIsOff = false;
             // UpdateTextBox must be wired before the port can raise DataReceived, because the
-            // serial handler invokes a without a null check.
-            a = new HandleInterfaceUpdateDelegate(UpdateTextBox);
+            // serial handler invokes interfaceUpdateHandler without a null check.
+            interfaceUpdateHandler = new HandleInterfaceUpdateDelegate(UpdateTextBox);
             Fg_strUBXAckRx = false;
             u16SendConfigurationToGPSCount = 0;
             u8SendConfigurationToGPSChecdSum = 0;
@@ -270,7 +269,7 @@ namespace G_Rays_I_solnolix {
                                 // This flag tells UpdateTextBox that the text is a UBX frame dump,
                                 // so it routes to the UBX list item rather than the NMEA matching.
                                 Fg_strUBXAckRx = true;
-                                HandleInterfaceUpdateDelegate del = a;
+                                HandleInterfaceUpdateDelegate del = interfaceUpdateHandler;
                                 // Invoke blocks this thread until the UI handler returns, so
                                 // strUBXAckRx is only cleared after it has been shown.
                                 this.Invoke(del, new object[] { strUBXAckRx, St_InputUBX });
@@ -284,7 +283,7 @@ namespace G_Rays_I_solnolix {
                         // by ReadByte, so the '$' is put back.
                         this.strNMEAData = this.serialPort1.ReadLine();
                         this.strNMEAData = '$' + strNMEAData;
-                        HandleInterfaceUpdateDelegate del = a;
+                        HandleInterfaceUpdateDelegate del = interfaceUpdateHandler;
                         this.Invoke(del, new object[] { strNMEAData, St_InputUBX });
                     }
                 } catch {

@@ -57,7 +57,7 @@ namespace G_Rays_I_solnolix
                 strtemp = strtemp.Remove(2);
                 // The high length byte is shifted into the upper 8 bits. For example, "01" there
                 // adds 0x100, which makes a length of 256 + low.
-                St_OutputCmd.u16Lenth += (UInt16)(StringToByte(strtemp) << 8);
+                St_OutputCmd.u16Lenth += (Int16)(StringToByte(strtemp) << 8);
 
                 // The class and ID are kept so that a later reply can be matched to this command.
                 StACK_MSG_For_CMP.u8MSG_Class = St_OutputCmd.B_MessageClass;
@@ -737,7 +737,7 @@ namespace G_Rays_I_solnolix
         /// </summary>
         private bool UBX_check_CK(TYPE_UBX St_InputUBX)
         {
-            UInt16 length = St_InputUBX.u16Lenth;
+            Int16 length = St_InputUBX.u16Lenth;
             byte CK_A = 0, CK_B = 0;
             byte length_H = (byte)(length >> 8);
             byte length_L = (byte)(length & 0xFF);
