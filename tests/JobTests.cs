@@ -31,5 +31,295 @@ namespace GpsConfig.Tests
                 Assert.True(Rig.Ui(() => rig.Form.serialPort1.IsOpen));
             }
         }
+
+        [Fact]
+        public void Job02_ConnectButtonClosesAndReopensThePort()
+        {
+            using (Rig rig = new Rig())
+            {
+                rig.Click("button_Connector");
+                Assert.True(Rig.Wait(() => !rig.Form.serialPort1.IsOpen));
+                Assert.Equal("Connect", Text(rig, "button_Connector"));
+                rig.Set("comboBox_PgaeSelectBR", c => c.Text = "fast");
+                rig.Click("button_Connector");
+                Assert.False(Rig.Ui(() => rig.Form.serialPort1.IsOpen));
+                Assert.Equal("Connect", Text(rig, "button_Connector"));
+                rig.Set("comboBox_PgaeSelectBR", c => c.Text = "57600");
+                rig.Click("button_Connector");
+                Assert.True(Rig.Ui(() => rig.Form.serialPort1.IsOpen));
+                Assert.Equal("Disconnect", Text(rig, "button_Connector"));
+            }
+        }
+
+        [Fact]
+        public void Job03_LiveViewScrollsSentencesAndPinsACheckedType()
+        {
+            using (Rig rig = new Rig())
+            {
+                string seen = null;
+                rig.Form.DataReceived += (text, frame) => seen = text;
+                Assert.True(Rig.Wait(() => Text(rig, "textBox1").Contains("$GPGGA,")));
+                Assert.True(Rig.Wait(() => seen != null && seen.StartsWith("$GP")));
+                Rig.Ui(() => rig.Get<CheckedListBox>("checkedListBox1").SetItemChecked(0, true));
+                rig.Raise("checkedListBox1", "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Func<string> gga = () => rig.Get("checkedListBox1", c => ((CheckedListBox)c).Items[0].ToString());
+                Assert.True(Rig.Wait(() => gga().StartsWith("$GPGGA,")));
+                rig.Raise("checkedListBox1", "OnDoubleClick", EventArgs.Empty);
+                Assert.Equal("GGA", gga());
+                Assert.False(rig.Get("checkedListBox1", c => ((CheckedListBox)c).GetItemChecked(0)));
+                Assert.Equal("", Rig.Ui(() =>
+                {
+                    rig.Raise("textBox1", "OnDoubleClick", EventArgs.Empty);
+                    return rig.Get<TextBox>("textBox1").Text;
+                }));
+            }
+        }
+
+        [Fact]
+        public void Job04_OutputPortSettingsArePolledAndSet()
+        {
+            using (Rig rig = new Rig())
+            {
+                Assert.False(rig.Get("button1_ConfigPortSetting", c => c.Enabled));
+                rig.AltF10("comboBox1_PS_Target");
+                Assert.True(rig.Get("button1_ConfigPortSetting", c => c.Enabled));
+                rig.Set("comboBox3_PS_BaudRate", c => c.Text = "");
+                rig.Set("comboBox1_PS_Target", c => ((ComboBox)c).SelectedIndex = 0);
+                rig.Received("B5 62 06 00 01 00 01 08 22");
+                Assert.True(Rig.Wait(() => Text(rig, "comboBox3_PS_BaudRate") == "57600"));
+                Assert.Equal("3-UBX+NMEA", Text(rig, "comboBox2_PS_ProtocolOut"));
+                Assert.Equal("7-UBX+NMEA+RTCM", Text(rig, "comboBox_PS_ProtocloIn"));
+                rig.Click("button1_ConfigPortSetting");
+                rig.Received("B5 62 06 00 14 00 01 00 00 00 D0 08 08 00 00 E1 00 00 07 00 03 00 00 00 00 00 E6 39");
+                Assert.True(rig.Get<ToolStripMenuItem>("SaveToolStripMenuItem").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Job05_MessageRatesArePolledAndSet()
+        {
+            using (Rig rig = new Rig())
+            {
+                rig.Set("comboBox2_PS_ProtocolOut", c => ((ComboBox)c).SelectedItem = "2-NMEA");
+                Assert.Equal(15, rig.Get("listBox1_NMEASentence", c => ((ListBox)c).Items.Count));
+                rig.Set("OutputTimeIntervalT1", c => c.Text = "9");
+                rig.Set("listBox1_NMEASentence", c => ((ListBox)c).SetSelected(0, true));
+                rig.Raise("listBox1_NMEASentence", "OnClick", EventArgs.Empty);
+                rig.Received("B5 62 06 01 02 00 F0 00 F9 11");
+                Assert.True(Rig.Wait(() => Text(rig, "OutputTimeIntervalT1") == "1"));
+                rig.Type("OutputTimeIntervalT1", "2");
+                rig.Click("button2_ConfigNmeaRate");
+                rig.Received("B5 62 06 01 06 00 F0 00 00 02 00 01 00 1C");
+                Assert.Equal(-1, rig.Get("listBox1_NMEASentence", c => ((ListBox)c).SelectedIndex));
+            }
+        }
+
+        [Fact]
+        public void Job06_UpdateRateIsPolledAndSetInHzOrMilliseconds()
+        {
+            using (Rig rig = new Rig())
+            {
+                rig.Set("comboBox4_BasicUpdateRate", c => c.Text = "");
+                rig.Tab("UpdateRate");
+                rig.Received("B5 62 06 08 00 00 0E 30");
+                rig.Received("B5 62 06 07 00 00 0D 2D");
+                Assert.True(Rig.Wait(() => Text(rig, "comboBox4_BasicUpdateRate") == "1" && Text(rig, "textBox_EditLEDperiod") == "1000"));
+                Assert.Equal("100", Text(rig, "textBox_EditLEDDimLength"));
+                rig.Set("comboBox4_BasicUpdateRate", c => c.Text = "4");
+                rig.Click("button_BasicUpdateRate");
+                rig.Received("B5 62 06 08 06 00 FA 00 01 00 00 00 0F 94");
+                rig.AltF10("comboBox4_BasicUpdateRate");
+                Assert.True(rig.Get("textBox5_EditMeasurementPeriod", c => c.Visible));
+                rig.Set("textBox5_EditMeasurementPeriod", c => c.Text = "1234");
+                rig.Click("button_MeasurementPeriod");
+                rig.Received("B5 62 06 08 06 00 CE 04 01 00 00 00 E7 A0");
+                Assert.Equal("1230", Text(rig, "textBox5_EditMeasurementPeriod"));
+            }
+        }
+
+        [Fact]
+        public void Job07_FixLedPeriodAndOnTimeAreSent()
+        {
+            using (Rig rig = new Rig())
+            {
+                rig.Type("textBox_EditLEDperiod", "2000");
+                rig.Type("textBox_EditLEDDimLength", "500");
+                Assert.Equal(System.Drawing.Color.White, rig.Get("textBox_EditLEDDimLength", c => c.BackColor));
+                rig.Click("button_LED");
+                rig.Received("B5 62 06 07 14 00 80 84 1E 00 20 A1 07 00 01 01 00 00 32 00 34 03 00 00 00 00 76 90");
+            }
+        }
+
+        [Fact]
+        public void Job08_ColdStartSendsTheResetMask()
+        {
+            using (Rig rig = new Rig())
+            {
+                Rig.Ui(() => rig.Get<RadioButton>("ColdStartradioButton3").PerformClick());
+                rig.Click("button6_Reset");
+                rig.Received("B5 62 06 04 04 00 FF 07 02 00 16 79");
+            }
+        }
+
+        [Fact]
+        public void Job09_SbasIsPolledAndSetWithAPresetMask()
+        {
+            using (Rig rig = new Rig())
+            {
+                Rig.Ui(() => rig.Get<RadioButton>("radioButton1_SBASDisable").Checked = true);
+                rig.Set("comboBox1＿SearchCH", c => c.Text = "0");
+                rig.Tab("SBAS");
+                rig.Received("B5 62 06 16 00 00 1C 5A");
+                Assert.True(Rig.Wait(() => rig.Get<RadioButton>("radioButton2_SBASEnable").Checked));
+                Assert.Equal("3", Text(rig, "comboBox1＿SearchCH"));
+                Assert.False(rig.Get<CheckBox>("checkBox3_Service3").Checked);
+                Rig.Ui(() => rig.Get<RadioButton>("radioButton_PRNEGNOS").PerformClick());
+                Assert.Equal("120,124,126,131", Text(rig, "textBox_PRNOther"));
+                rig.Click("button1_SBAS");
+                rig.Received("B5 62 06 16 08 00 01 03 03 00 51 08 00 00 84 15");
+            }
+        }
+
+        [Fact]
+        public void Job10_NavigationSettingsArePolledAndSet()
+        {
+            using (Rig rig = new Rig())
+            {
+                rig.Set("textBox_PDOPMask", c => c.Text = "");
+                rig.Tab("NAV2Configuration");
+                rig.Received("B5 62 06 1A 00 00 20 66");
+                Assert.True(Rig.Wait(() => Text(rig, "textBox_PDOPMask") == "25.0"));
+                Assert.Equal("3 - Automotive", Text(rig, "comboBox_DynamicPlatform"));
+                Assert.Equal("300", Text(rig, "textBox_TAccurancyMask"));
+                rig.Type("textBox_Fixed", "12.34");
+                rig.Click("button_NAV2");
+                rig.Received("B5 62 06 1A 28 00 03 00 00 00 03 03 10 02 D2 04 00 00 14 07 05 3C 14 00 00 00 FA 00 FA 00 64 00 2C 01 00 00 00 00 00 00 00 00 00 00 00 00 2E 5D");
+            }
+        }
+
+        [Fact]
+        public void Job11_BatchConfigurationSendsAFileLineByLine()
+        {
+            string file = Path.Combine(Rig.Folder, "batch-job.txt");
+            File.WriteAllText(file, "CFG-RATE - 06 08 06 00 FA 00 01 00 00 00\r\nCFG-SBAS - 06 16 08 00 01 03 03 00 51 08 00 00\r\n");
+            using (Rig rig = new Rig())
+            {
+                Rig.Ui(() => rig.Get<CheckBox>("checkBox1＿SaveToGPSInternal").Checked = true);
+                rig.Click("button_OpenConfigFilePath", later: true);
+                Rig.FillDialog(file);
+                Assert.True(Rig.Wait(() => Text(rig, "textBox_EditConfigFilePath") == file));
+                rig.Click("button_ConfigByFile", later: true);
+                Assert.Equal("Configuration Message: Configuration sucessed", Rig.CloseBox());
+                rig.Received("B5 62 06 08 06 00 FA 00 01 00 00 00 0F 94");
+                rig.Received("B5 62 06 16 08 00 01 03 03 00 51 08 00 00 84 15");
+                rig.Received("B5 62 06 09 0C 00 00 00 00 00 FF FF FF FF 00 00 00 00 17 75");
+                Assert.True(rig.Get("button_ConfigByFile", c => c.Enabled));
+            }
+        }
+
+        [Fact]
+        public void Job12_SaveToFileWritesEveryReplyInTheBatchFormat()
+        {
+            string file = Path.Combine(Rig.Folder, "saved.txt");
+            File.Delete(file);
+            using (Rig rig = new Rig())
+            {
+                rig.Click("button_SaveGPSConfigurationToFile", later: true);
+                Rig.FillDialog(file);
+                Assert.Equal("OK: Save configuration OK", Rig.CloseBox());
+            }
+            string[] lines = File.ReadAllText(file).Split(new[] { "\r\n" }, StringSplitOptions.None);
+            Assert.Equal(68, lines.Length - 1);
+            Assert.StartsWith("MON-VER - 0A 04 28 00 35 2E 30 30", lines[0]);
+            Assert.Equal("CFG-DAT - 06 06 02 00 00 00", lines[2]);
+            Assert.Contains("CFG-MSG - 06 01 06 00 F0 00 00 01 00 01", lines);
+            Assert.Contains("CFG-PRT - 06 00 14 00 01 00 00 00 D0 08 00 00 00 E1 00 00 07 00 03 00 00 00 00 00", lines);
+            Assert.Contains("CFG-RATE - 06 08 06 00 E8 03 01 00 00 00", lines);
+            Assert.StartsWith("CFG-USB - 06 1B 6C 00", lines[67]);
+        }
+
+        [Fact]
+        public void Job13_RevertToDefaultReplaysTheFactoryFile()
+        {
+            using (Rig rig = new Rig())
+            {
+                rig.Tab("BatchConfiguration");
+                rig.Received("B5 62 06 07 00 00 0D 2D");
+                int before = rig.Rx.Count;
+                rig.Click("button_ReverToDefault", later: true);
+                Assert.Equal("Configuration Message: Configuration sucessed", Rig.CloseBox());
+                Assert.Equal("B5 62 06 08 06 00 E8 03 01 00 00 00 00 37", rig.Rx[before]);
+                int replayed = File.ReadAllLines(Path.Combine(Rig.Folder, "default_configuration.txt")).Length;
+                Assert.Equal(1 + replayed, rig.Rx.Count - before);
+            }
+        }
+
+        [Fact]
+        public void Job14_SaveMenuSendsCfgCfgOnceASettingWasSent()
+        {
+            using (Rig rig = new Rig())
+            {
+                Assert.False(rig.Get<ToolStripMenuItem>("SaveToolStripMenuItem").Enabled);
+                rig.Click("button_BasicUpdateRate");
+                Assert.True(rig.Get<ToolStripMenuItem>("SaveToolStripMenuItem").Enabled);
+                Rig.Ui(() => rig.Get<ToolStripMenuItem>("SaveToolStripMenuItem").PerformClick());
+                rig.Received("B5 62 06 09 0C 00 00 00 00 00 FF FF FF FF 00 00 00 00 17 75");
+                Assert.False(rig.Get<ToolStripMenuItem>("SaveToolStripMenuItem").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Job15_DirectCommandBuildsThePreviewAndSendsIt()
+        {
+            using (Rig rig = new Rig())
+            {
+                rig.AltF10("comboBox_Language");
+                Assert.Equal("DirectCommand", rig.Get("tabControl1_PageConrtorAll", c => ((TabControl)c).TabPages[8].Name));
+                rig.Type("textBox_ClassCode", "6");
+                rig.Type("textBox_IDCode", "08");
+                rig.Type("textBox_PayloadLength", "6");
+                rig.Type("textBox_MemoryPayload", "E8 03 01 00 00 00");
+                Assert.Equal(" 0x06 0x08 0x0006  0xE8 0x03 0x01 0x00 0x00 0x00", Text(rig, "textBox_MemoryHEX"));
+                rig.Click("button_SendMessage");
+                rig.Received("B5 62 06 08 06 00 E8 03 01 00 00 00 00 37");
+            }
+        }
+
+        [Fact]
+        public void Job16_LanguageSwitchesCaptionsAndClosingSavesTheSettings()
+        {
+            using (Rig rig = new Rig())
+            {
+                rig.Set("comboBox_Language", c => c.Text = "Chinese BIG5");
+                Assert.Equal("連線", Text(rig, "Connector"));
+                Assert.Equal("斷線", Text(rig, "button_Connector"));
+                Assert.Equal("7 - 飛機 < 4g", rig.Get("comboBox_DynamicPlatform", c => ((ComboBox)c).Items[6]));
+                rig.Set("comboBox_Language", c => c.Text = "Chinese GB");
+                Assert.Equal("GPS输出设定", Text(rig, "GPSOutputConfiguration"));
+                rig.Set("comboBox_Language", c => c.Text = "English");
+                Assert.Equal("Navigation Configuration", Text(rig, "NAV2Configuration"));
+                rig.Set("comboBox_Language", c => c.Text = "Chinese BIG5");
+                rig.Set("textBox_EditConfigFilePath", c => c.Text = "/tmp/closing.txt");
+                rig.Close();
+            }
+            using (RegistryKey key = Rig.ProgramKey(false))
+            {
+                Assert.Equal("Chinese BIG5", key.GetValue("Language"));
+                Assert.Equal("COM3", key.GetValue("COM"));
+                Assert.Equal("57600", key.GetValue("BaudRate"));
+                Assert.Equal("/tmp/closing.txt", key.GetValue("File Path"));
+            }
+        }
+
+        [Fact]
+        public void Job17_AboutShowsTheVersionAndTheHelpPageShips()
+        {
+            using (Rig rig = new Rig(withReceiver: false))
+            {
+                Rig.UiLater(() => rig.Get<ToolStripMenuItem>("AboutToolStripMenuItem").PerformClick());
+                Assert.Contains("Version:0.0.0.3\n", Rig.CloseBox());
+            }
+            Assert.Contains("Navigation Configuration", File.ReadAllText(Path.Combine(Rig.Folder, "Help", "index.htm")));
+        }
     }
 }
