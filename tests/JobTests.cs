@@ -11,8 +11,6 @@ namespace GpsConfig.Tests
     /// <summary>One test a job of shared/JOBS.md, run through the real form and the receiver stand-in.</summary>
     public class JobTests
     {
-        static string Text(Rig rig, string control) { return rig.Get(control, c => c.Text); }
-
         [Fact]
         public void Job01_StartOpensTheTabsRestoresTheRegistryAndFindsTheReceiver()
         {
@@ -23,11 +21,11 @@ namespace GpsConfig.Tests
             {
                 Assert.Equal(new[] { "Connector", "GPSOutputConfiguration", "UpdateRate", "Reset", "BatchConfiguration", "SBAS", "NAV2Configuration", "language" },
                     rig.Get("tabControl1_PageConrtorAll", c => ((TabControl)c).TabPages.Cast<TabPage>().Select(p => p.Name).ToArray()));
-                Assert.Equal("Chinese GB", Text(rig, "comboBox_Language"));
-                Assert.Equal("联机", Text(rig, "Connector"));
-                Assert.Equal("/tmp/batch.txt", Text(rig, "textBox_EditConfigFilePath"));
-                Assert.Equal("COM3", Text(rig, "comboBox_PgaeSelectComport"));
-                Assert.Equal("关闭联机", Text(rig, "button_Connector"));
+                Assert.Equal("Chinese GB", rig.Text("comboBox_Language"));
+                Assert.Equal("联机", rig.Text("Connector"));
+                Assert.Equal("/tmp/batch.txt", rig.Text("textBox_EditConfigFilePath"));
+                Assert.Equal("COM3", rig.Text("comboBox_PgaeSelectComport"));
+                Assert.Equal("关闭联机", rig.Text("button_Connector"));
                 Assert.True(Rig.Ui(() => rig.Form.serialPort1.IsOpen));
             }
         }
@@ -39,15 +37,15 @@ namespace GpsConfig.Tests
             {
                 rig.Click("button_Connector");
                 Assert.True(Rig.Wait(() => !rig.Form.serialPort1.IsOpen));
-                Assert.Equal("Connect", Text(rig, "button_Connector"));
+                Assert.Equal("Connect", rig.Text("button_Connector"));
                 rig.Set("comboBox_PgaeSelectBR", c => c.Text = "fast");
                 rig.Click("button_Connector");
                 Assert.False(Rig.Ui(() => rig.Form.serialPort1.IsOpen));
-                Assert.Equal("Connect", Text(rig, "button_Connector"));
+                Assert.Equal("Connect", rig.Text("button_Connector"));
                 rig.Set("comboBox_PgaeSelectBR", c => c.Text = "57600");
                 rig.Click("button_Connector");
                 Assert.True(Rig.Ui(() => rig.Form.serialPort1.IsOpen));
-                Assert.Equal("Disconnect", Text(rig, "button_Connector"));
+                Assert.Equal("Disconnect", rig.Text("button_Connector"));
             }
         }
 
@@ -58,7 +56,7 @@ namespace GpsConfig.Tests
             {
                 string seen = null;
                 rig.Form.DataReceived += (text, frame) => seen = text;
-                Assert.True(Rig.Wait(() => Text(rig, "textBox1").Contains("$GPGGA,")));
+                Assert.True(Rig.Wait(() => rig.Text("textBox1").Contains("$GPGGA,")));
                 Assert.True(Rig.Wait(() => seen != null && seen.StartsWith("$GP")));
                 Rig.Ui(() => rig.Get<CheckedListBox>("checkedListBox1").SetItemChecked(0, true));
                 rig.Raise("checkedListBox1", "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
@@ -86,9 +84,9 @@ namespace GpsConfig.Tests
                 rig.Set("comboBox3_PS_BaudRate", c => c.Text = "");
                 rig.Set("comboBox1_PS_Target", c => ((ComboBox)c).SelectedIndex = 0);
                 rig.Received("B5 62 06 00 01 00 01 08 22");
-                Assert.True(Rig.Wait(() => Text(rig, "comboBox3_PS_BaudRate") == "57600"));
-                Assert.Equal("3-UBX+NMEA", Text(rig, "comboBox2_PS_ProtocolOut"));
-                Assert.Equal("7-UBX+NMEA+RTCM", Text(rig, "comboBox_PS_ProtocloIn"));
+                Assert.True(Rig.Wait(() => rig.Text("comboBox3_PS_BaudRate") == "57600"));
+                Assert.Equal("3-UBX+NMEA", rig.Text("comboBox2_PS_ProtocolOut"));
+                Assert.Equal("7-UBX+NMEA+RTCM", rig.Text("comboBox_PS_ProtocloIn"));
                 rig.Click("button1_ConfigPortSetting");
                 rig.Received("B5 62 06 00 14 00 01 00 00 00 D0 08 08 00 00 E1 00 00 07 00 03 00 00 00 00 00 E6 39");
                 Assert.True(rig.Get<ToolStripMenuItem>("SaveToolStripMenuItem").Enabled);
@@ -106,7 +104,7 @@ namespace GpsConfig.Tests
                 rig.Set("listBox1_NMEASentence", c => ((ListBox)c).SetSelected(0, true));
                 rig.Raise("listBox1_NMEASentence", "OnClick", EventArgs.Empty);
                 rig.Received("B5 62 06 01 02 00 F0 00 F9 11");
-                Assert.True(Rig.Wait(() => Text(rig, "OutputTimeIntervalT1") == "1"));
+                Assert.True(Rig.Wait(() => rig.Text("OutputTimeIntervalT1") == "1"));
                 rig.Type("OutputTimeIntervalT1", "2");
                 rig.Click("button2_ConfigNmeaRate");
                 rig.Received("B5 62 06 01 06 00 F0 00 00 02 00 01 00 1C");
@@ -123,8 +121,8 @@ namespace GpsConfig.Tests
                 rig.Tab("UpdateRate");
                 rig.Received("B5 62 06 08 00 00 0E 30");
                 rig.Received("B5 62 06 07 00 00 0D 2D");
-                Assert.True(Rig.Wait(() => Text(rig, "comboBox4_BasicUpdateRate") == "1" && Text(rig, "textBox_EditLEDperiod") == "1000"));
-                Assert.Equal("100", Text(rig, "textBox_EditLEDDimLength"));
+                Assert.True(Rig.Wait(() => rig.Text("comboBox4_BasicUpdateRate") == "1" && rig.Text("textBox_EditLEDperiod") == "1000"));
+                Assert.Equal("100", rig.Text("textBox_EditLEDDimLength"));
                 rig.Set("comboBox4_BasicUpdateRate", c => c.Text = "4");
                 rig.Click("button_BasicUpdateRate");
                 rig.Received("B5 62 06 08 06 00 FA 00 01 00 00 00 0F 94");
@@ -133,7 +131,7 @@ namespace GpsConfig.Tests
                 rig.Set("textBox5_EditMeasurementPeriod", c => c.Text = "1234");
                 rig.Click("button_MeasurementPeriod");
                 rig.Received("B5 62 06 08 06 00 CE 04 01 00 00 00 E7 A0");
-                Assert.Equal("1230", Text(rig, "textBox5_EditMeasurementPeriod"));
+                Assert.Equal("1230", rig.Text("textBox5_EditMeasurementPeriod"));
             }
         }
 
@@ -171,10 +169,10 @@ namespace GpsConfig.Tests
                 rig.Tab("SBAS");
                 rig.Received("B5 62 06 16 00 00 1C 5A");
                 Assert.True(Rig.Wait(() => rig.Get<RadioButton>("radioButton2_SBASEnable").Checked));
-                Assert.Equal("3", Text(rig, "comboBox1＿SearchCH"));
+                Assert.Equal("3", rig.Text("comboBox1＿SearchCH"));
                 Assert.False(rig.Get<CheckBox>("checkBox3_Service3").Checked);
                 Rig.Ui(() => rig.Get<RadioButton>("radioButton_PRNEGNOS").PerformClick());
-                Assert.Equal("120,124,126,131", Text(rig, "textBox_PRNOther"));
+                Assert.Equal("120,124,126,131", rig.Text("textBox_PRNOther"));
                 rig.Click("button1_SBAS");
                 rig.Received("B5 62 06 16 08 00 01 03 03 00 51 08 00 00 84 15");
             }
@@ -188,9 +186,9 @@ namespace GpsConfig.Tests
                 rig.Set("textBox_PDOPMask", c => c.Text = "");
                 rig.Tab("NAV2Configuration");
                 rig.Received("B5 62 06 1A 00 00 20 66");
-                Assert.True(Rig.Wait(() => Text(rig, "textBox_PDOPMask") == "25.0"));
-                Assert.Equal("3 - Automotive", Text(rig, "comboBox_DynamicPlatform"));
-                Assert.Equal("300", Text(rig, "textBox_TAccurancyMask"));
+                Assert.True(Rig.Wait(() => rig.Text("textBox_PDOPMask") == "25.0"));
+                Assert.Equal("3 - Automotive", rig.Text("comboBox_DynamicPlatform"));
+                Assert.Equal("300", rig.Text("textBox_TAccurancyMask"));
                 rig.Type("textBox_Fixed", "12.34");
                 rig.Click("button_NAV2");
                 rig.Received("B5 62 06 1A 28 00 03 00 00 00 03 03 10 02 D2 04 00 00 14 07 05 3C 14 00 00 00 FA 00 FA 00 64 00 2C 01 00 00 00 00 00 00 00 00 00 00 00 00 2E 5D");
@@ -207,7 +205,7 @@ namespace GpsConfig.Tests
                 Rig.Ui(() => rig.Get<CheckBox>("checkBox1＿SaveToGPSInternal").Checked = true);
                 rig.Click("button_OpenConfigFilePath", later: true);
                 Rig.FillDialog(file);
-                Assert.True(Rig.Wait(() => Text(rig, "textBox_EditConfigFilePath") == file));
+                Assert.True(Rig.Wait(() => rig.Text("textBox_EditConfigFilePath") == file));
                 rig.Click("button_ConfigByFile", later: true);
                 Assert.Equal("Configuration Message: Configuration sucessed", Rig.CloseBox());
                 rig.Received("B5 62 06 08 06 00 FA 00 01 00 00 00 0F 94");
@@ -279,7 +277,7 @@ namespace GpsConfig.Tests
                 rig.Type("textBox_IDCode", "08");
                 rig.Type("textBox_PayloadLength", "6");
                 rig.Type("textBox_MemoryPayload", "E8 03 01 00 00 00");
-                Assert.Equal(" 0x06 0x08 0x0006  0xE8 0x03 0x01 0x00 0x00 0x00", Text(rig, "textBox_MemoryHEX"));
+                Assert.Equal(" 0x06 0x08 0x0006  0xE8 0x03 0x01 0x00 0x00 0x00", rig.Text("textBox_MemoryHEX"));
                 rig.Click("button_SendMessage");
                 rig.Received("B5 62 06 08 06 00 E8 03 01 00 00 00 00 37");
             }
@@ -291,13 +289,13 @@ namespace GpsConfig.Tests
             using (Rig rig = new Rig())
             {
                 rig.Set("comboBox_Language", c => c.Text = "Chinese BIG5");
-                Assert.Equal("連線", Text(rig, "Connector"));
-                Assert.Equal("斷線", Text(rig, "button_Connector"));
+                Assert.Equal("連線", rig.Text("Connector"));
+                Assert.Equal("斷線", rig.Text("button_Connector"));
                 Assert.Equal("7 - 飛機 < 4g", rig.Get("comboBox_DynamicPlatform", c => ((ComboBox)c).Items[6]));
                 rig.Set("comboBox_Language", c => c.Text = "Chinese GB");
-                Assert.Equal("GPS输出设定", Text(rig, "GPSOutputConfiguration"));
+                Assert.Equal("GPS输出设定", rig.Text("GPSOutputConfiguration"));
                 rig.Set("comboBox_Language", c => c.Text = "English");
-                Assert.Equal("Navigation Configuration", Text(rig, "NAV2Configuration"));
+                Assert.Equal("Navigation Configuration", rig.Text("NAV2Configuration"));
                 rig.Set("comboBox_Language", c => c.Text = "Chinese BIG5");
                 rig.Set("textBox_EditConfigFilePath", c => c.Text = "/tmp/closing.txt");
                 rig.Close();

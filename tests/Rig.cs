@@ -76,6 +76,8 @@ namespace GpsConfig.Tests
 
         public T Get<T>(string control, Func<Control, T> read) { return Ui(() => read(Get<Control>(control))); }
 
+        public string Text(string control) { return Get(control, c => c.Text); }
+
         public void Set(string control, Action<Control> write) { Ui(() => write(Get<Control>(control))); }
 
         /// <summary>Clicks a button on its tab page, as a user does; later: when it opens a modal box.</summary>
