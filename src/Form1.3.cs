@@ -83,12 +83,11 @@ namespace G_Rays_I_solnolix
             DataRcd.pPayload[14] = (byte)(u16OutPort % 0x100);
             DataRcd.pPayload[15] = (byte)(u16OutPort / 0x100);
 
-            // The auto-baud flag is written only for ports other than 3. It is 0 or 1, so byte 17
-            // equals byte 16.
+            // The auto-baud flag is written only for ports other than 3.
             if (u8PortId != 3)
             {
                 DataRcd.pPayload[16] = (byte)(u16AutoBaud % 0x100);
-                DataRcd.pPayload[17] = (byte)u16AutoBaud;
+                DataRcd.pPayload[17] = (byte)(u16AutoBaud / 0x100);
             }
 
 

@@ -570,8 +570,8 @@ namespace G_Rays_I_solnolix
                     pollingFunction(0x06, 0x1B);//CFG-USB
                     break;
 
-                // Normal end: the state is reset, the buttons are enabled again and the file is
-                // closed.
+                // Normal end: the state is reset, the timer stops, the buttons are enabled again
+                // and the file is closed.
                 case 76:
                     u16ResendTimeOutCount = 0;
 
@@ -582,6 +582,8 @@ namespace G_Rays_I_solnolix
 
                     progressBar_SaveConfig.Visible = false;
                     progressBar_SaveConfig.Value = 0;
+
+                    FileStreamtimer.Enabled = false;
 
                     button_ConfigByFile.Enabled = true;
                     button_SaveGPSConfigurationToFile.Enabled = true;

@@ -606,10 +606,8 @@ namespace G_Rays_I_solnolix
 
             byte B_RevNAV2Flags;
             B_RevNAV2Flags = St_InputUBX.pPayload[17];
-            // The checkboxes are only ever set here and never cleared. A flag that reads 0 leaves
-            // the previous tick in place.
-            if ((B_RevNAV2Flags & 0x01) == 0x01) checkBox_EnableRAIMCheck.Checked = true;
-            if (((B_RevNAV2Flags >> 1) & 0x01) == 0x01) checkBox_AllowAlmanacNavigation.Checked = true;
+            checkBox_EnableRAIMCheck.Checked = (B_RevNAV2Flags & 0x01) == 0x01;
+            checkBox_AllowAlmanacNavigation.Checked = ((B_RevNAV2Flags >> 1) & 0x01) == 0x01;
 
             double D_RevNAV2DR;
             // The bytes at offsets 20 and 21 form a little-endian value in tenths. For example,

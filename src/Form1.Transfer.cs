@@ -502,8 +502,8 @@ namespace G_Rays_I_solnolix
                     FixMode = 2;
                 }
                 // Altitude is scaled by 100 into a signed 32-bit value, so 12.34 becomes 1234 and
-                // -1000 becomes -100000. The cast truncates toward zero rather than rounding.
-                int Fixed = (int)(double.Parse(this.textBox_Fixed.Text) * 100);
+                // -1000 becomes -100000. It is rounded to the nearest, so 1.15 gives 115.
+                int Fixed = (int)Math.Round(double.Parse(this.textBox_Fixed.Text) * 100);
                 byte InitialCNO = byte.Parse(this.textBox_InitialCNO.Text);
                 byte MinCNO = byte.Parse(this.textBox_MinCNO.Text);
                 byte MinSVElevation = byte.Parse(this.textBox_MinSVElevation.Text);
@@ -527,8 +527,8 @@ namespace G_Rays_I_solnolix
                 ushort TAccurancyMask = ushort.Parse(this.textBox_TAccurancyMask.Text);
                 // The threshold is scaled by 100 into one byte. This is why the key-up check caps
                 // it at 2.55: 2.55 * 100 = 255 is the largest value that fits. Anything above that
-                // would wrap when cast.
-                byte StaticHoldThreshold = (byte)(double.Parse(this.textBox＿StaticHoldThreshold.Text) * 100);
+                // would wrap when cast. It is rounded to the nearest, so 2.55 gives 255.
+                byte StaticHoldThreshold = (byte)Math.Round(double.Parse(this.textBox＿StaticHoldThreshold.Text) * 100);
 
                 // Payload bytes 1 to 3, 18 to 19 and 29 to 39 are never assigned. They go out as
                 // the zeros the new array was created with.

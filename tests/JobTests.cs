@@ -87,8 +87,10 @@ namespace GpsConfig.Tests
                 Assert.True(Rig.Wait(() => rig.Text("comboBox3_PS_BaudRate") == "57600"));
                 Assert.Equal("3-UBX+NMEA", rig.Text("comboBox2_PS_ProtocolOut"));
                 Assert.Equal("7-UBX+NMEA+RTCM", rig.Text("comboBox_PS_ProtocloIn"));
+                rig.AltF10("comboBox3_PS_BaudRate");
+                Rig.Ui(() => rig.Get<CheckBox>("checkBox1＿PS_AutoBaudRate").Checked = true);
                 rig.Click("button1_ConfigPortSetting");
-                rig.Received("B5 62 06 00 14 00 01 00 00 00 D0 08 08 00 00 E1 00 00 07 00 03 00 00 00 00 00 E6 39");
+                rig.Received("B5 62 06 00 14 00 01 00 00 00 D0 08 08 00 00 E1 00 00 07 00 03 00 01 00 00 00 E7 3D");
                 Assert.True(rig.Get<ToolStripMenuItem>("SaveToolStripMenuItem").Enabled);
             }
         }
@@ -184,14 +186,16 @@ namespace GpsConfig.Tests
             using (Rig rig = new Rig())
             {
                 rig.Set("textBox_PDOPMask", c => c.Text = "");
+                Rig.Ui(() => rig.Get<CheckBox>("checkBox_EnableRAIMCheck").Checked = rig.Get<CheckBox>("checkBox_AllowAlmanacNavigation").Checked = true);
                 rig.Tab("NAV2Configuration");
                 rig.Received("B5 62 06 1A 00 00 20 66");
                 Assert.True(Rig.Wait(() => rig.Text("textBox_PDOPMask") == "25.0"));
                 Assert.Equal("3 - Automotive", rig.Text("comboBox_DynamicPlatform"));
                 Assert.Equal("300", rig.Text("textBox_TAccurancyMask"));
-                rig.Type("textBox_Fixed", "12.34");
+                rig.Type("textBox_Fixed", "1.15");
+                rig.Type("textBox＿StaticHoldThreshold", "2.55");
                 rig.Click("button_NAV2");
-                rig.Received("B5 62 06 1A 28 00 03 00 00 00 03 03 10 02 D2 04 00 00 14 07 05 3C 14 00 00 00 FA 00 FA 00 64 00 2C 01 00 00 00 00 00 00 00 00 00 00 00 00 2E 5D");
+                rig.Received("B5 62 06 1A 28 00 03 00 00 00 03 03 10 02 73 00 00 00 14 07 05 3C 14 00 00 00 FA 00 FA 00 64 00 2C 01 FF 00 00 00 00 00 00 00 00 00 00 00 CA F5");
             }
         }
 
@@ -219,12 +223,21 @@ namespace GpsConfig.Tests
         public void Job12_SaveToFileWritesEveryReplyInTheBatchFormat()
         {
             string file = Path.Combine(Rig.Folder, "saved.txt");
+            string batch = Path.Combine(Rig.Folder, "tp-line.txt");
             File.Delete(file);
+            File.WriteAllText(batch, "CFG-TP - 06 07 14 00 40 42 0F 00 A0 86 01 00 01 01 00 00 32 00 34 03 00 00 00 00\r\n");
             using (Rig rig = new Rig())
             {
+                rig.Set("textBox_EditConfigFilePath", c => c.Text = batch);
+                rig.Click("button_ConfigByFile", later: true);
+                Assert.Equal("Configuration Message: Configuration sucessed", Rig.CloseBox());
                 rig.Click("button_SaveGPSConfigurationToFile", later: true);
                 Rig.FillDialog(file);
                 Assert.Equal("OK: Save configuration OK", Rig.CloseBox());
+                int polls = rig.Rx.Count(f => f == "B5 62 06 07 00 00 0D 2D");
+                rig.Tab("Reset");
+                Assert.True(Rig.Wait(() => rig.Rx.Count(f => f == "B5 62 06 07 00 00 0D 2D") > polls, false));
+                Assert.False(Rig.Wait(() => Application.OpenForms.Count > 1, ms: 2000), "a message box came after the save");
             }
             string[] lines = File.ReadAllText(file).Split(new[] { "\r\n" }, StringSplitOptions.None);
             Assert.Equal(68, lines.Length - 1);
