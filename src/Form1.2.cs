@@ -48,9 +48,10 @@ namespace G_Rays_I_solnolix {
         private void Form1_Load(object sender, EventArgs e) {
             byte PortCnt;
             bool Fg_ConnectorCodk;
+            // The path is taken in the program's own folder, whatever the current directory.
             // "G-Rays I.exe" is 12 characters. Cutting 12 from the full path leaves the directory
             // with its trailing separator.
-            AppPath = Path.GetFullPath("G-Rays I.exe");
+            AppPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "G-Rays I.exe");
             AppPath = AppPath.Remove(AppPath.Length - 12);
             //============================================
             string RegistPath = @"HKEY_LOCAL_MACHINE\SOFTWARE\Evmetix\solnolix\G-RaysI";
@@ -218,15 +219,17 @@ namespace G_Rays_I_solnolix {
                     i = (byte)serialPort1.ReadByte();
                     if (i == 0xB5) {           //UBX封包檢查碼
                         this.UBXReadBuffer[0] = i;
-                        strUBXAckRx = strUBXAckRx + " 0x" + string.Format("{0:X02}", i);
+                        // Each frame's text starts afresh at its 0xB5, so an abandoned frame's
+                        // header text is not carried into the next one.
+                        strUBXAckRx = " 0x" + string.Format("{0:X02}", i);
                         St_InputUBX.B_0xB5 = i;
                         // This reads the five header bytes after 0xB5: 0x62, class, ID, then the
-                        // length low and high bytes.
-                        this.serialPort1.Read(this.UBXReadBuffer, 1, 5);
+                        // length low and high bytes. Read may return fewer bytes than asked while
+                        // the frame is still arriving, so it is called until all five are in.
+                        for (int n = 0; n < 5; ) n += this.serialPort1.Read(this.UBXReadBuffer, 1 + n, 5 - n);
                         for (byte j = 1; j < 6; j++) {
                             if (j == 1) {
-                                // A second sync byte other than 0x62 abandons the frame, and the
-                                // header text collected so far stays in strUBXAckRx.
+                                // A second sync byte other than 0x62 abandons the frame.
                                 if (this.UBXReadBuffer[1] != 0x62) { return; }
                                 strUBXAckRx = strUBXAckRx + " 0x" + string.Format("{0:X02}", UBXReadBuffer[1]);
                                 St_InputUBX.B_0x62 = UBXReadBuffer[1];
@@ -249,8 +252,8 @@ namespace G_Rays_I_solnolix {
                                 // so payloads longer than 192 are dropped.
                                 if ((u16UBXACKLen + 2 + 6) > this.UBXReadBuffer.Length) { return; }
                                 // The payload and both checksum bytes land right after the header,
-                                // at offsets 6 through len+7.
-                                this.serialPort1.Read(this.UBXReadBuffer, 6, u16UBXACKLen + 2);
+                                // at offsets 6 through len+7, read until all of them are in.
+                                for (int n = 0; n < u16UBXACKLen + 2; ) n += this.serialPort1.Read(this.UBXReadBuffer, 6 + n, u16UBXACKLen + 2 - n);
                                 for (int k = 6; k < ((u16UBXACKLen + 2) + 6); k++) {
                                     // The last two bytes of the frame are CK_A and CK_B. For len 8
                                     // they sit at offsets 14 and 15, and payload offsets 6 through
@@ -610,8 +613,8 @@ namespace G_Rays_I_solnolix {
         #endregion
         #region
         /// <summary>
-        /// This keeps the field a whole number from 0 to 255. Empty, non-numeric or larger input is
-        /// reset to "1". Negative numbers parse and are kept.
+        /// This keeps the field a whole number from 0 to 255. Empty, non-numeric, negative or larger
+        /// input is reset to "1".
         /// </summary>
         private void OutputTimeIntervalT1_KeyUp(object sender, KeyEventArgs e) {
             int result;
@@ -623,7 +626,7 @@ namespace G_Rays_I_solnolix {
                 OutputTimeIntervalT1.Text = "1";
                 return;
             }
-            if (result > 255) OutputTimeIntervalT1.Text = "1";
+            if ((result > 255) || (result < 0)) OutputTimeIntervalT1.Text = "1";
             else OutputTimeIntervalT1.Text = mystr;
         }
         private void OutputTimeIntervalT2_KeyUp(object sender, KeyEventArgs e) {
@@ -636,7 +639,7 @@ namespace G_Rays_I_solnolix {
                 OutputTimeIntervalT2.Text = "1";
                 return;
             }
-            if (result > 255) OutputTimeIntervalT2.Text = "1";
+            if ((result > 255) || (result < 0)) OutputTimeIntervalT2.Text = "1";
             else OutputTimeIntervalT2.Text = mystr;
 
         }
@@ -650,7 +653,7 @@ namespace G_Rays_I_solnolix {
                 OutputTimeIntervalT3.Text = "1";
                 return;
             }
-            if (result > 255) OutputTimeIntervalT3.Text = "1";
+            if ((result > 255) || (result < 0)) OutputTimeIntervalT3.Text = "1";
             else OutputTimeIntervalT3.Text = mystr;
         }
         #endregion

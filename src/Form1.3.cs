@@ -423,9 +423,9 @@ namespace G_Rays_I_solnolix
                         break;
                     case 2: BasicUpdateRateValue = 500; break;
                     case 4: BasicUpdateRateValue = 250; break;
-                    // The "5" case is reached only through "0.5", because the plain integer 5 is
-                    // also mapped to 2000 ms.
-                    case 5: BasicUpdateRateValue = 2000; break;
+                    // The "5" case is taken only for "0.5". The plain integer 5 is no rate in the
+                    // list, so it falls to the default and is refused.
+                    case 5 when Fg_Decimal == true: BasicUpdateRateValue = 2000; break;
                     default: MessageBox.Show("Update Rate value Error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); return;
 
                 }
@@ -910,8 +910,17 @@ namespace G_Rays_I_solnolix
 
 
             // The stream is left open in the field and is disposed by SendConfigurationToGPSCount,
-            // either when the end flag is set or when a read fails.
-            fs = new System.IO.FileStream(myFilePath, System.IO.FileMode.Open);
+            // either when the end flag is set or when a read fails. A file that is missing or
+            // cannot be read is refused as above.
+            try
+            {
+                fs = new System.IO.FileStream(myFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            }
+            catch
+            {
+                MessageBox.Show("Open file error!!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
 
 
 
@@ -961,9 +970,11 @@ namespace G_Rays_I_solnolix
             {
                 SendConfigurationToGPSCount();
             }
-            else if ((u16PollCommandForSaveConfigIndex >= 1) && Fg_PollCommandForSaveConfig)   //Poll SHOT change Configuration
+            // A step that is not answered within 20 ticks (one second) is polled again.
+            else if ((u16PollCommandForSaveConfigIndex >= 1) && (Fg_PollCommandForSaveConfig || (u16ResendWaitTickCount += 1) >= 20))   //Poll SHOT change Configuration
             {
                 Fg_PollCommandForSaveConfig = false;
+                u16ResendWaitTickCount = 0;
                 PollCommandForSaveConfig();
             }
         }

@@ -174,15 +174,20 @@ namespace G_Rays_I_solnolix
                         }
                         catch
                         {
-                            sw.Dispose();
+                            // No writer was made, so the save does not start.
                             Fg_NotClearSerialPortBuf = false;
+                            MessageBox.Show("Open file error!!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return;
                         }
                         button_ConfigByFile.Enabled = false;
                         button_SaveGPSConfigurationToFile.Enabled = false;
                         button_ReverToDefault.Enabled = false;
                         // The poll sequence begins at step 1, which is MON-VER. Step 76 ends it,
-                        // which matches the progress maximum set below.
+                        // which matches the progress maximum set below. The resend counters start
+                        // from no step polled yet.
                         u16PollCommandForSaveConfigIndex = 1;
+                        u16ResendCmpareCount = 0xFFFF;
+                        u16ResendTimeOutCount = 0;
 
                         progressBar_SaveConfig.Maximum = 76;
                         progressBar_SaveConfig.Value = 0;
@@ -213,11 +218,8 @@ namespace G_Rays_I_solnolix
         /// </summary>
         private void PollCommandForSaveConfig()
         {
-            // These two assignments run before the comparison, so the compare value is always
-            // 0xFFFF at the check below. Because the index never reaches 0xFFFF, the timeout
-            // branch is never entered and the counter is reset to 0.
-            u16ResendCmpareCount = 0xFFFF;
-            u16ResendTimeOutCount = 0;
+            // A call for the same step as the last one means that step was not answered: its poll
+            // is sent again, and the tenth call in a row ends the save as a time-out.
             if (u16ResendCmpareCount == u16PollCommandForSaveConfigIndex)
             {
                 if ((u16ResendTimeOutCount += 1) == 10)
@@ -231,6 +233,10 @@ namespace G_Rays_I_solnolix
                     progressBar_SaveConfig.Value = 0;
 
                     FileStreamtimer.Enabled = false;
+
+                    button_ConfigByFile.Enabled = true;
+                    button_SaveGPSConfigurationToFile.Enabled = true;
+                    button_ReverToDefault.Enabled = true;
 
                     MessageBox.Show("Save configuration time out", "Time Out", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
@@ -595,8 +601,8 @@ namespace G_Rays_I_solnolix
                     Fg_NotClearSerialPortBuf = false;
                     break;
 
-                // Any index outside 1..76 ends the run as a timeout. Unlike the timeout branch
-                // above, this path does enable the buttons again.
+                // Any index outside 1..76 ends the run as a timeout. Like the timeout branch
+                // above, this path enables the buttons again.
                 default:
                     u16ResendTimeOutCount = 0;
 

@@ -817,6 +817,11 @@ namespace G_Rays_I_solnolix
             //---Read MemoryHex
             string strMemo = textBox_MemoryHEX.Text;
 
+            // The preview stays empty until all four fields are valid, and until then there is
+            // nothing to send.
+            if (strMemo.IndexOf("x") < 0)
+                return;
+
             // The index is cast to byte, so the layout assumes each "x" appears within the first
             // 255 characters of the remaining text.
             byte a = (byte)strMemo.IndexOf("x");

@@ -464,9 +464,11 @@ namespace G_Rays_I_solnolix
             St_UBX.B_MessageClass = 0x06;
             St_UBX.B_MessageID = 0x1A;
             St_UBX.u16Lenth = 40;
-            // This flag only holds the result of the last key-up check to run. Any single field
-            // that validates turns it back to true, even if another field is still red. It is not
-            // a combined result for the whole tab.
+            // The flag holds the result of the last key-up check to run, so any field that its
+            // own check left red also counts as a setting error.
+            foreach (System.Windows.Forms.Control Group in new System.Windows.Forms.Control[] { this.NAV2Configuration, this.groupBox_NavigationInputFilters, this.groupBox_NavigationOutputFilters })
+                foreach (System.Windows.Forms.Control Field in Group.Controls)
+                    if (Field.BackColor == System.Drawing.Color.Red) this.Fg_TabNAV2SettingOk = false;
             if (this.Fg_TabNAV2SettingOk == false)
             {
                 System.Windows.Forms.MessageBox.Show("Setting Error！");
@@ -486,9 +488,9 @@ namespace G_Rays_I_solnolix
                 {
                     DynamicPlatform = 3;
                 }
-                // These Parse calls are not protected. A field nobody has typed in since the form
-                // loaded is never checked by a key-up handler, and a value above 255 throws here.
-                // The two combo boxes are the only values that fall back to a default.
+                // These Parse calls are not protected: a field that fails its key-up check is red
+                // and stops the send above. The two combo boxes are the only values that fall
+                // back to a default.
                 byte InitialMin = byte.Parse(this.textBox_InitialMin.Text);
                 byte MinSVs = byte.Parse(this.textBox_MinSVs.Text);
                 byte MaxSVs = byte.Parse(this.textBox_MaxSVs.Text);
@@ -584,7 +586,7 @@ namespace G_Rays_I_solnolix
 
             if (this.serialPort1.IsOpen == false)
                 System.Windows.Forms.MessageBox.Show("Comport error!!", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-            else if (datafile.Length == 0)
+            else if (!System.IO.File.Exists(datafile))
                 System.Windows.Forms.MessageBox.Show("Open file error!!", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             else
             {
@@ -613,10 +615,10 @@ namespace G_Rays_I_solnolix
                                         St_UBXInternal.u16Lenth, St_UBXInternal.pPayload,
                                         out St_UBXInternal.CK_A, out St_UBXInternal.CK_B);
 
-                // The file is opened before the counts are reset. The stream is left open in the
-                // shared field fs, which the FileStreamtimer continues to read after this method
-                // returns.
-                fs = new System.IO.FileStream(datafile, System.IO.FileMode.Open);
+                // The file is opened for reading only, before the counts are reset. The stream is
+                // left open in the shared field fs, which the FileStreamtimer continues to read
+                // after this method returns.
+                fs = new System.IO.FileStream(datafile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 // This counts LF bytes one at a time to set the progress bar's maximum. A last
                 // line with no trailing newline is not counted. An empty file gives 0.
                 for (int i = 0; i < fs.Length; i++)  // 算總行數

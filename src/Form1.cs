@@ -356,11 +356,12 @@ namespace G_Rays_I_solnolix
         ushort u16PollCommandForSaveConfigIndex;
         Boolean Fg_PollCommandForSaveConfig;
         /// <summary>
-        /// These two counters bound the resend attempts and the timeout ticks while waiting for an
+        /// These counters bound the resend attempts and the timeout ticks while waiting for an
         /// acknowledgement.
         /// </summary>
         ushort u16ResendCmpareCount;
         ushort u16ResendTimeOutCount;
+        ushort u16ResendWaitTickCount;
         /// <summary>
         /// These four flags track the separate fields of a direct command (class, ID, length and
         /// payload).

@@ -257,6 +257,18 @@ namespace GpsConfig.Tests
                 rig.Tab("BatchConfiguration");
                 rig.Received("B5 62 06 07 00 00 0D 2D");
                 int before = rig.Rx.Count;
+                string factory = Path.Combine(Rig.Folder, "default_configuration.txt");
+                File.Move(factory, factory + ".away");
+                try
+                {
+                    rig.Click("button_ReverToDefault", later: true);
+                    Assert.Equal("Error: Open file error!!", Rig.CloseBox());
+                }
+                finally
+                {
+                    File.Move(factory + ".away", factory);
+                }
+                Assert.Equal(before, rig.Rx.Count);
                 rig.Click("button_ReverToDefault", later: true);
                 Assert.Equal("Configuration Message: Configuration sucessed", Rig.CloseBox());
                 Assert.Equal("B5 62 06 08 06 00 E8 03 01 00 00 00 00 37", rig.Rx[before]);
@@ -286,6 +298,7 @@ namespace GpsConfig.Tests
             {
                 rig.AltF10("comboBox_Language");
                 Assert.Equal("DirectCommand", rig.Get("tabControl1_PageConrtorAll", c => ((TabControl)c).TabPages[8].Name));
+                rig.Click("button_SendMessage");
                 rig.Type("textBox_ClassCode", "6");
                 rig.Type("textBox_IDCode", "08");
                 rig.Type("textBox_PayloadLength", "6");
