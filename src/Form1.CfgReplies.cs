@@ -139,108 +139,108 @@ namespace G_Rays_I_solnolix
             {
                 switch (St_InputUBX.pPayload[0])
                 {
-                    case 0x01:
+                    case UBX_CLASS_NAV:
                         switch (St_InputUBX.pPayload[1])
                         {
-                            case 0x01://POSECEF
+                            case UBX_ID_NAV_POSECEF:
                                 if (u16PollCommandForSaveConfigIndex == 12)
                                 {
                                     u16PollCommandForSaveConfigIndex = 13;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x02://POSLLH
+                            case UBX_ID_NAV_POSLLH:
                                 if (u16PollCommandForSaveConfigIndex == 13)
                                 {
                                     u16PollCommandForSaveConfigIndex = 14;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x03://STATUS
+                            case UBX_ID_NAV_STATUS:
                                 if (u16PollCommandForSaveConfigIndex == 14)
                                 {
                                     u16PollCommandForSaveConfigIndex = 15;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x04://DOP
+                            case UBX_ID_NAV_DOP:
                                 if (u16PollCommandForSaveConfigIndex == 15)
                                 {
                                     u16PollCommandForSaveConfigIndex = 16;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x06://SOL
+                            case UBX_ID_NAV_SOL:
                                 if (u16PollCommandForSaveConfigIndex == 16)
                                 {
                                     u16PollCommandForSaveConfigIndex = 17;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x08://TIMEUTC
+                            case UBX_ID_NAV_POSUTM:
                                 if (u16PollCommandForSaveConfigIndex == 17)
                                 {
                                     u16PollCommandForSaveConfigIndex = 18;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x11:
+                            case UBX_ID_NAV_VELECEF:
                                 if (u16PollCommandForSaveConfigIndex == 18)
                                 {
                                     u16PollCommandForSaveConfigIndex = 19;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x12:
+                            case UBX_ID_NAV_VELNED:
                                 if (u16PollCommandForSaveConfigIndex == 19)
                                 {
                                     u16PollCommandForSaveConfigIndex = 20;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x20://odometer solution
+                            case UBX_ID_NAV_TIMEGPS:
                                 if (u16PollCommandForSaveConfigIndex == 20)
                                 {
                                     u16PollCommandForSaveConfigIndex = 21;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x21://velocity SLSC2
+                            case UBX_ID_NAV_TIMEUTC:
                                 if (u16PollCommandForSaveConfigIndex == 21)
                                 {
                                     u16PollCommandForSaveConfigIndex = 22;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x22://Clock solution
+                            case UBX_ID_NAV_CLOCK:
                                 if (u16PollCommandForSaveConfigIndex == 22)
                                 {
                                     u16PollCommandForSaveConfigIndex = 23;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x30://SVINFO
+                            case UBX_ID_NAV_SVINFO:
                                 if (u16PollCommandForSaveConfigIndex == 23)
                                 {
                                     u16PollCommandForSaveConfigIndex = 24;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x31://Differential Corrrction Inpuit Status
+                            case UBX_ID_NAV_DGPS:
                                 if (u16PollCommandForSaveConfigIndex == 24)
                                 {
                                     u16PollCommandForSaveConfigIndex = 25;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x32://SBAS status
+                            case UBX_ID_NAV_SBAS:
                                 if (u16PollCommandForSaveConfigIndex == 25)
                                 {
                                     u16PollCommandForSaveConfigIndex = 26;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x40://Assistnow control&status
+                            case UBX_ID_NAV_EKFSTATUS:
                                 if (u16PollCommandForSaveConfigIndex == 26)
                                 {
                                     u16PollCommandForSaveConfigIndex = 27;
@@ -249,38 +249,38 @@ namespace G_Rays_I_solnolix
                                 break;
                         }
                         break;
-                    case 0x02:
+                    case UBX_CLASS_RXM:
                         switch (St_InputUBX.pPayload[1])
                         {
-                            case 0x10://RAW
+                            case UBX_ID_RXM_RAW:
                                 if (u16PollCommandForSaveConfigIndex == 27)
                                 {
                                     u16PollCommandForSaveConfigIndex = 28;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x11://SFRB
+                            case UBX_ID_RXM_SFRB:
                                 if (u16PollCommandForSaveConfigIndex == 28)
                                 {
                                     u16PollCommandForSaveConfigIndex = 29;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x20://Alm
+                            case UBX_ID_RXM_SVSI:
                                 if (u16PollCommandForSaveConfigIndex == 29)
                                 {
                                     u16PollCommandForSaveConfigIndex = 30;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x30://EPH
+                            case UBX_ID_RXM_ALM:
                                 if (u16PollCommandForSaveConfigIndex == 30)
                                 {
                                     u16PollCommandForSaveConfigIndex = 31;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x31://Rawx
+                            case UBX_ID_RXM_EPH:
                                 if (u16PollCommandForSaveConfigIndex == 31)
                                 {
                                     u16PollCommandForSaveConfigIndex = 32;
@@ -289,66 +289,66 @@ namespace G_Rays_I_solnolix
                                 break;
                         }
                         break;
-                    case 0x0A:
+                    case UBX_CLASS_MON:
                         switch (St_InputUBX.pPayload[1])
                         {
-                            case 0x01://ERROR
+                            case UBX_ID_MON_SCHD:
                                 if (u16PollCommandForSaveConfigIndex == 32)
                                 {
                                     u16PollCommandForSaveConfigIndex = 33;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x02://warning
+                            case UBX_ID_MON_IO:
                                 if (u16PollCommandForSaveConfigIndex == 33)
                                 {
                                     u16PollCommandForSaveConfigIndex = 34;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x03://notice
+                            case UBX_ID_MON_IPC:
                                 if (u16PollCommandForSaveConfigIndex == 34)
                                 {
                                     u16PollCommandForSaveConfigIndex = 35;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x05://test
+                            case UBX_ID_MON_EXCEPT:
                                 if (u16PollCommandForSaveConfigIndex == 35)
                                 {
                                     u16PollCommandForSaveConfigIndex = 36;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x06://debug
+                            case UBX_ID_MON_MSGPP:
                                 if (u16PollCommandForSaveConfigIndex == 36)
                                 {
                                     u16PollCommandForSaveConfigIndex = 37;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x07:
+                            case UBX_ID_MON_RXBUF:
                                 if (u16PollCommandForSaveConfigIndex == 37)
                                 {
                                     u16PollCommandForSaveConfigIndex = 38;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x08:
+                            case UBX_ID_MON_TXBUF:
                                 if (u16PollCommandForSaveConfigIndex == 38)
                                 {
                                     u16PollCommandForSaveConfigIndex = 39;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x09:
+                            case UBX_ID_MON_HW:
                                 if (u16PollCommandForSaveConfigIndex == 39)
                                 {
                                     u16PollCommandForSaveConfigIndex = 40;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x0A:
+                            case UBX_ID_MON_USB:
                                 if (u16PollCommandForSaveConfigIndex == 40)
                                 {
                                     u16PollCommandForSaveConfigIndex = 41;
@@ -357,24 +357,24 @@ namespace G_Rays_I_solnolix
                                 break;
                         }
                         break;
-                    case 0x0B:
+                    case UBX_CLASS_AID:
                         switch (St_InputUBX.pPayload[1])
                         {
-                            case 0x00://IO
+                            case UBX_ID_AID_REQ:
                                 if (u16PollCommandForSaveConfigIndex == 41)
                                 {
                                     u16PollCommandForSaveConfigIndex = 42;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x30://LSVER
+                            case UBX_ID_AID_ALM:
                                 if (u16PollCommandForSaveConfigIndex == 42)
                                 {
                                     u16PollCommandForSaveConfigIndex = 43;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x31://LSVSVEH
+                            case UBX_ID_AID_EPH:
                                 if (u16PollCommandForSaveConfigIndex == 43)
                                 {
                                     u16PollCommandForSaveConfigIndex = 44;
@@ -383,24 +383,24 @@ namespace G_Rays_I_solnolix
                                 break;
                         }
                         break;
-                    case 0x0D:
+                    case UBX_CLASS_TIM:
                         switch (St_InputUBX.pPayload[1])
                         {
-                            case 0x01://TAG
+                            case UBX_ID_TIM_TP:
                                 if (u16PollCommandForSaveConfigIndex == 44)
                                 {
                                     u16PollCommandForSaveConfigIndex = 45;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x02://EVENT
+                            case UBX_ID_TIM_TM:
                                 if (u16PollCommandForSaveConfigIndex == 45)
                                 {
                                     u16PollCommandForSaveConfigIndex = 46;
                                     BoolIndexIncrease = true;
                                 }
                                 break;
-                            case 0x03://RAW
+                            case UBX_ID_TIM_TM2:
                                 if (u16PollCommandForSaveConfigIndex == 46)
                                 {
                                     u16PollCommandForSaveConfigIndex = 47;

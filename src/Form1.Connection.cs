@@ -509,8 +509,8 @@ namespace G_Rays_I_solnolix {
             St_UBX.pPayload = new byte[1];
             St_UBX.B_0xB5 = 0xB5;
             St_UBX.B_0x62 = 0x62;
-            St_UBX.B_MessageClass = 0x06;
-            St_UBX.B_MessageID = 0x00;
+            St_UBX.B_MessageClass = UBX_CLASS_CFG;
+            St_UBX.B_MessageID = UBX_ID_CFG_PRT;
             St_UBX.u16Lenth = 0x01;
             St_UBX.pPayload[0] = u8Target;
             Send_UBX_CMD(St_UBX.B_0xB5, St_UBX.B_0x62, St_UBX.B_MessageClass, St_UBX.B_MessageID, St_UBX.u16Lenth, St_UBX.pPayload, out St_UBX.CK_A, out St_UBX.CK_B);

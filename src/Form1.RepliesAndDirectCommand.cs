@@ -447,21 +447,21 @@ namespace G_Rays_I_solnolix
             {
                 if (tabControl1_PageConrtorAll.SelectedTab == (TabPage)SBAS)
                 {
-                    pollingFunction(0x06, (byte)CFG.SBAS);
+                    pollingFunction(UBX_CLASS_CFG, (byte)CFG.SBAS);
                 }
                 else if (tabControl1_PageConrtorAll.SelectedTab == (TabPage)UpdateRate)
                 {
                     // The update rate page sends two polls in this order. Both go out on class
                     // 0x06.
-                    pollingFunction(0x06, (byte)CFG.RATE);
-                    pollingFunction(0x06, 0x07);
+                    pollingFunction(UBX_CLASS_CFG, (byte)CFG.RATE);
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_TP);
                 }
                 else if (tabControl1_PageConrtorAll.SelectedTab == (TabPage)NAV2Configuration)
                 {
-                    pollingFunction(0x06, 0x1A);
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_NAV2);
                 }
                 else
-                    pollingFunction(0x06, 0x07);
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_TP);
             }
         }
 
@@ -877,8 +877,8 @@ namespace G_Rays_I_solnolix
             CmdToSend.pPayload = new byte[12];
             CmdToSend.B_0xB5 = 0xB5;
             CmdToSend.B_0x62 = 0x62;
-            CmdToSend.B_MessageClass = 0x06;
-            CmdToSend.B_MessageID = 0x09;
+            CmdToSend.B_MessageClass = UBX_CLASS_CFG;
+            CmdToSend.B_MessageID = UBX_ID_CFG_CFG;
             CmdToSend.u16Lenth = 12;
 
             for (int i = 0; i < CmdToSend.u16Lenth; i++)

@@ -256,106 +256,106 @@ namespace G_Rays_I_solnolix
             switch (u16PollCommandForSaveConfigIndex)
             {
                 case 1:
-                    pollingFunction(0x0A, 0x04);//MON-VER
+                    pollingFunction(UBX_CLASS_MON, UBX_ID_MON_VER);//MON-VER
                     break;
 
                 case 2:
-                    pollingFunction(0x06, 0x13);//CFG-ANT
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_ANT);//CFG-ANT
                     break;
 
                 case 3:
-                    pollingFunction(0x06, 0x06);//CFG-DAT
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_DAT);//CFG-DAT
                     break;
 
                 case 4:
-                    pollingFunction(0x06, 0x0E);//CFG-FXN
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_FXN);//CFG-FXN
                     break;
 
                 case 5:
-                    pollingFunction_Parameter1(0x06, 0x02, 0x00);//CFG-INF-Protocol0:UBX
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_INF, 0x00);//CFG-INF-Protocol0:UBX
                     break;
 
                 case 6:
-                    pollingFunction_Parameter1(0x06, 0x02, 0x01);//CFG-INF-Protocol0:NMEA
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_INF, 0x01);//CFG-INF-Protocol0:NMEA
                     break;
 
                 case 7:
-                    pollingFunction_Parameter1(0x06, 0x02, 0x03);//CFG-INF-Protocol0:RTCM
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_INF, 0x03);//CFG-INF-Protocol0:RTCM
                     break;
 
                 case 8:
-                    pollingFunction_Parameter1(0x06, 0x02, 0x0C);//CFG-INF-Protocol0:USER
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_INF, 0x0C);//CFG-INF-Protocol0:USER
                     break;
 
                 case 9:
-                    pollingFunction_Parameter1(0x06, 0x02, 0x0D);//CFG-INF-Protocol0:NOTICE
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_INF, 0x0D);//CFG-INF-Protocol0:NOTICE
                     break;
 
                 case 10:
-                    pollingFunction_Parameter1(0x06, 0x02, 0x0E);//CFG-INF-Protocol0:WARNING
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_INF, 0x0E);//CFG-INF-Protocol0:WARNING
                     break;
 
                 case 11:
-                    pollingFunction_Parameter1(0x06, 0x02, 0x0F);//CFG-INF-Protocol0:ERROR
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_INF, 0x0F);//CFG-INF-Protocol0:ERROR
                     break;
 
                 case 12:
                     // CFG-MSG polls pass the class and ID of the output message whose rate is
                     // queried. Steps 12 to 61 cover classes 0x01, 0x02, 0x0A, 0x0B, 0x0D, 0xF0 and
                     // 0xF1.
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x01);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_POSECEF);//CFG-MSG
                     break;
 
                 case 13:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x02);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_POSLLH);//CFG-MSG
                     break;
 
                 case 14:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x03);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_STATUS);//CFG-MSG
                     break;
 
                 case 15:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x04);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_DOP);//CFG-MSG
                     break;
 
                 case 16:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x06);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_SOL);//CFG-MSG
                     break;
 
                 case 17:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x08);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_POSUTM);//CFG-MSG
                     break;
 
                 case 18:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x11);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_VELECEF);//CFG-MSG
                     break;
 
                 case 19:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x12);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_VELNED);//CFG-MSG
                     break;
 
                 case 20:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x20);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_TIMEGPS);//CFG-MSG
                     break;
 
                 case 21:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x21);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_TIMEUTC);//CFG-MSG
                     break;
 
                 case 22:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x22);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_CLOCK);//CFG-MSG
                     break;
 
                 case 23:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x30);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_SVINFO);//CFG-MSG
                     break;
 
                 case 24:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x31);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_DGPS);//CFG-MSG
                     break;
 
                 case 25:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x01, 0x32);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_NAV, UBX_ID_NAV_SBAS);//CFG-MSG
                     break;
 
                 case 26:
@@ -366,15 +366,15 @@ namespace G_Rays_I_solnolix
                     break;
 
                 case 27:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x02, 0x10);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_RXM, UBX_ID_RXM_RAW);//CFG-MSG
                     break;
 
                 case 28:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x02, 0x11);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_RXM, UBX_ID_RXM_SFRB);//CFG-MSG
                     break;
 
                 case 29:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x02, 0x20);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_RXM, UBX_ID_RXM_SVSI);//CFG-MSG
                     break;
 
                 case 30:
@@ -388,15 +388,15 @@ namespace G_Rays_I_solnolix
                     break;
 
                 case 32:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0A, 0x01);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_MON, UBX_ID_MON_SCHD);//CFG-MSG
                     break;
 
                 case 33:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0A, 0x02);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_MON, UBX_ID_MON_IO);//CFG-MSG
                     break;
 
                 case 34:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0A, 0x03);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_MON, UBX_ID_MON_IPC);//CFG-MSG
                     break;
 
                 case 35:
@@ -405,19 +405,19 @@ namespace G_Rays_I_solnolix
                     break;
 
                 case 36:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0A, 0x06);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_MON, UBX_ID_MON_MSGPP);//CFG-MSG
                     break;
 
                 case 37:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0A, 0x07);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_MON, UBX_ID_MON_RXBUF);//CFG-MSG
                     break;
 
                 case 38:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0A, 0x08);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_MON, UBX_ID_MON_TXBUF);//CFG-MSG
                     break;
 
                 case 39:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0A, 0x09);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_MON, UBX_ID_MON_HW);//CFG-MSG
                     break;
 
                 case 40:
@@ -426,19 +426,19 @@ namespace G_Rays_I_solnolix
                     break;
 
                 case 41:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0B, 0x00);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_AID, UBX_ID_AID_REQ);//CFG-MSG
                     break;
 
                 case 42:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0B, 0x30);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_AID, UBX_ID_AID_ALM);//CFG-MSG
                     break;
 
                 case 43:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0B, 0x31);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_AID, UBX_ID_AID_EPH);//CFG-MSG
                     break;
 
                 case 44:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0D, 0x01);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_TIM, UBX_ID_TIM_TP);//CFG-MSG
                     break;
 
                 case 45:
@@ -447,43 +447,43 @@ namespace G_Rays_I_solnolix
                     break;
 
                 case 46:
-                    pollingFunction_Parameter2(0x06, 0x01, 0x0D, 0x03);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, UBX_CLASS_TIM, UBX_ID_TIM_TM2);//CFG-MSG
                     break;
 
                 case 47:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF0, 0x00);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF0, 0x00);//CFG-MSG
                     break;
                  
                 case 48:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF0, 0x01);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF0, 0x01);//CFG-MSG
                     break;
 
                 case 49:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF0, 0x02);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF0, 0x02);//CFG-MSG
                     break;
 
                 case 50:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF0, 0x03);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF0, 0x03);//CFG-MSG
                     break;
 
                 case 51:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF0, 0x04);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF0, 0x04);//CFG-MSG
                     break;
 
                 case 52:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF0, 0x05);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF0, 0x05);//CFG-MSG
                     break;
 
                 case 53:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF0, 0x06);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF0, 0x06);//CFG-MSG
                     break;
 
                 case 54:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF0, 0x07);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF0, 0x07);//CFG-MSG
                     break;
 
                 case 55:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF0, 0x08);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF0, 0x08);//CFG-MSG
                     break;
 
                 case 56:
@@ -501,66 +501,66 @@ namespace G_Rays_I_solnolix
                     break;
 
                 case 58:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF1, 0x00);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF1, 0x00);//CFG-MSG
                     break;
 
                 case 59:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF1, 0x01);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF1, 0x01);//CFG-MSG
                     break;
 
                 case 60:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF1, 0x03);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF1, 0x03);//CFG-MSG
                     break;
 
                 case 61:
-                    pollingFunction_Parameter2(0x06, 0x01, 0xF1, 0x04);//CFG-MSG
+                    pollingFunction_Parameter2(UBX_CLASS_CFG, UBX_ID_CFG_MSG, 0xF1, 0x04);//CFG-MSG
                     break;
 
                 case 62:
-                    pollingFunction(0x06, 0x1A);//CFG-NAV2
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_NAV2);//CFG-NAV2
                     break;
 
                 case 63:
-                    pollingFunction(0x06, 0x17);//CFG-NMEA
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_NMEA);//CFG-NMEA
                     break;
 
                 case 64:
                     // The port number goes in the single payload byte: 0 DDC, 1 UART1, 2 UART2, 3
                     // USB. function_UBX_ID_CFG_PRT accepts only replies whose first byte matches
                     // the current step.
-                    pollingFunction_Parameter1(0x06, 0x00, 0x00);//CFG-PRT-DDC
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_PRT, 0x00);//CFG-PRT-DDC
                     break;
 
                 case 65:
-                    pollingFunction_Parameter1(0x06, 0x00, 0x01);//CFG-PRT-UART1
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_PRT, 0x01);//CFG-PRT-UART1
                     break;
 
                 case 66:
-                    pollingFunction_Parameter1(0x06, 0x00, 0x02);//CFG-PRT-UART2
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_PRT, 0x02);//CFG-PRT-UART2
                     break;
 
                 case 67:
-                    pollingFunction_Parameter1(0x06, 0x00, 0x03);//CFG-PRT-USB
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_PRT, 0x03);//CFG-PRT-USB
                     break;
 
                 case 68:
-                    pollingFunction(0x06, 0x08);//CFG-RATE
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_RATE);//CFG-RATE
                     break;
 
                 case 69:
-                    pollingFunction(0x06, 0x11);//CFG-RXM
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_RXM);//CFG-RXM
                     break;
 
                 case 70:
-                    pollingFunction(0x06, 0x16);//CFG-SBAS
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_SBAS);//CFG-SBAS
                     break;
 
                 case 71:
-                    pollingFunction_Parameter1(0x06, 0x19, 0x00);//CFG-TM2-GPS
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_TM2, 0x00);//CFG-TM2-GPS
                     break;
 
                 case 72:
-                    pollingFunction_Parameter1(0x06, 0x19, 0x01);//CFG-TM2-GLO
+                    pollingFunction_Parameter1(UBX_CLASS_CFG, UBX_ID_CFG_TM2, 0x01);//CFG-TM2-GLO
                     break;
 
                 case 73:
@@ -569,11 +569,11 @@ namespace G_Rays_I_solnolix
                     break;
 
                 case 74:
-                    pollingFunction(0x06, 0x07);//CFG-TP
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_TP);//CFG-TP
                     break;
 
                 case 75:
-                    pollingFunction(0x06, 0x1B);//CFG-USB
+                    pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_USB);//CFG-USB
                     break;
 
                 // Normal end: the state is reset, the timer stops, the buttons are enabled again
@@ -702,35 +702,35 @@ namespace G_Rays_I_solnolix
 
             switch (St_InputUBX.B_MessageClass)
             {
-                case 0x01://CLASS_NAV
+                case UBX_CLASS_NAV:
                     function_UBX_CLASS_NAV(St_InputUBX);
                     break;
 
-                case 0x02://CLASS_RXM
+                case UBX_CLASS_RXM:
                     function_UBX_CLASS_RXM(St_InputUBX);
                     break;
 
-                case 0x04://CLASS_INF
+                case UBX_CLASS_INF:
                     function_UBX_CLASS_INF(St_InputUBX);
                     break;
 
-                case 0x05://CLASS_ACK
+                case UBX_CLASS_ACK:
                     function_UBX_CLASS_ACK(St_InputUBX);
                     break;
 
-                case 0x06://CLASS_CFG
+                case UBX_CLASS_CFG:
                     function_UBX_CLASS_CFG(St_InputUBX);
                     break;
 
-                case 0x09://CLASS_UPD
+                case UBX_CLASS_UPD:
                     function_UBX_CLASS_UPD(St_InputUBX);
                     break;
 
-                case 0x0A://CLASS_MON
+                case UBX_CLASS_MON:
                     function_UBX_CLASS_MON(St_InputUBX);
                     break;
 
-                case 0x0B://CLASS_AID
+                case UBX_CLASS_AID:
                     function_UBX_CLASS_AID(St_InputUBX);
                     break;
 
@@ -770,53 +770,53 @@ namespace G_Rays_I_solnolix
         {
             switch (St_InputUBX.B_MessageID)
             {
-                case 0x01://POSECEF
+                case UBX_ID_NAV_POSECEF:
                     function_UBX_ID_NAV_POSECEF(St_InputUBX);
                     break;
-                case 0x02://POSLLH
+                case UBX_ID_NAV_POSLLH:
                     function_UBX_ID_NAV_POSLLH(St_InputUBX);
                     break;
-                case 0x03://STATUS
+                case UBX_ID_NAV_STATUS:
                     function_UBX_ID_NAV_STATUS(St_InputUBX);
                     break;
-                case 0x04://DOP
+                case UBX_ID_NAV_DOP:
                     function_UBX_ID_NAV_DOP(St_InputUBX);
                     break;
                 case 0x05://ATT
                     break;
-                case 0x06://SOL
+                case UBX_ID_NAV_SOL:
                     function_UBX_ID_NAV_SOL(St_InputUBX);
                     break;
                 case 0x07://PVT
                     break;
-                case 0x08://POSUTM
+                case UBX_ID_NAV_POSUTM:
                     function_UBX_ID_NAV_POSUTM(St_InputUBX);
                     break;
-                case 0x11://VELECEF
+                case UBX_ID_NAV_VELECEF:
                     function_UBX_ID_NAV_VELECEF(St_InputUBX);
                     break;
-                case 0x12://VELNED
+                case UBX_ID_NAV_VELNED:
                     function_UBX_ID_NAV_VELNED(St_InputUBX);
                     break;
-                case 0x20://TIMEGPS
+                case UBX_ID_NAV_TIMEGPS:
                     function_UBX_ID_NAV_TIMEGPS(St_InputUBX);
                     break;
-                case 0x21://TIMEUTC
+                case UBX_ID_NAV_TIMEUTC:
                     function_UBX_ID_NAV_TIMEUTC(St_InputUBX);
                     break;
-                case 0x22://CLOCK
+                case UBX_ID_NAV_CLOCK:
                     function_UBX_ID_NAV_CLOCK(St_InputUBX);
                     break;
-                case 0x30://SVINFO
+                case UBX_ID_NAV_SVINFO:
                     function_UBX_ID_NAV_SVINFO(St_InputUBX);
                     break;
-                case 0x31://DGPS
+                case UBX_ID_NAV_DGPS:
                     function_UBX_ID_NAV_DGPS(St_InputUBX);
                     break;
-                case 0x32://SBAS
+                case UBX_ID_NAV_SBAS:
                     function_UBX_ID_NAV_SBAS(St_InputUBX);
                     break;
-                case 0x40://EKFSTATUS
+                case UBX_ID_NAV_EKFSTATUS:
                     function_UBX_ID_NAV_EKFSTATUS(St_InputUBX);
                     break;
                 default:
@@ -827,22 +827,22 @@ namespace G_Rays_I_solnolix
         {
             switch (St_InputUBX.B_MessageID)
             {
-                case 0x10://RAW
+                case UBX_ID_RXM_RAW:
                     function_UBX_ID_RXM_RAW(St_InputUBX);
                     break;
-                case 0x11://SFRB
+                case UBX_ID_RXM_SFRB:
                     function_UBX_ID_RXM_SFRB(St_InputUBX);
                     break;
-                case 0x20://SVSI
+                case UBX_ID_RXM_SVSI:
                     function_UBX_ID_RXM_SVSI(St_InputUBX);
                     break;
-                case 0x30://ALM
+                case UBX_ID_RXM_ALM:
                     function_UBX_ID_RXM_ALM(St_InputUBX);
                     break;
-                case 0x31://EPH
+                case UBX_ID_RXM_EPH:
                     function_UBX_ID_RXM_EPH(St_InputUBX);
                     break;
-                case 0x40://POSREQ
+                case UBX_ID_RXM_POSREQ:
                     function_UBX_ID_RXM_POSREQ(St_InputUBX);
                     break;
                 default:
@@ -853,22 +853,22 @@ namespace G_Rays_I_solnolix
         {
             switch (St_InputUBX.B_MessageID)
             {
-                case 0x04://INF_DEBUG
+                case UBX_ID_INF_DEBUG:
                     function_UBX_ID_INF_DEBUG(St_InputUBX);
                     break;
-                case 0x00://INF_ERROR
+                case UBX_ID_INF_ERROR:
                     function_UBX_ID_INF_ERROR(St_InputUBX);
                     break;
-                case 0x02://INF_NOTICE
+                case UBX_ID_INF_NOTICE:
                     function_UBX_ID_INF_NOTICE(St_InputUBX);
                     break;
-                case 0x03://INF_TEST
+                case UBX_ID_INF_TEST:
                     function_UBX_ID_INF_TEST(St_InputUBX);
                     break;
-                case 0x07://INF_USER
+                case UBX_ID_INF_USER:
                     function_UBX_ID_INF_USER(St_InputUBX);
                     break;
-                case 0x01://INF_WARNING
+                case UBX_ID_INF_WARNING:
                     function_UBX_ID_INF_WARNING(St_InputUBX);
                     break;
                 default:
@@ -879,10 +879,10 @@ namespace G_Rays_I_solnolix
         {
             switch (St_InputUBX.B_MessageID)
             {
-                case 0x00://ACK_NAK
+                case UBX_ID_ACK_NAK:
                     function_UBX_ID_ACK_NAK(St_InputUBX);
                     break;
-                case 0x01://ACK_ACK
+                case UBX_ID_ACK_ACK:
                     function_UBX_ID_ACK_ACK(St_InputUBX);
                     break;
                 default:
@@ -898,7 +898,7 @@ namespace G_Rays_I_solnolix
             byte MSG_Class = St_InputUBX.pPayload[0];
             byte MSG_ID = St_InputUBX.pPayload[1];
             // An ACK for class 0x06 ID 0x09 disables the Save menu item.
-            if (MSG_Class == 0x06 && MSG_ID == 0x09) SaveToolStripMenuItem.Enabled = false;
+            if (MSG_Class == UBX_CLASS_CFG && MSG_ID == UBX_ID_CFG_CFG) SaveToolStripMenuItem.Enabled = false;
             if (ACKED_MSG.u8MSG_Class == MSG_Class && ACKED_MSG.u8MSG_ID == MSG_ID)
             {
                 // The buffer is discarded only when the ACK matches the expected message, and then
@@ -914,64 +914,64 @@ namespace G_Rays_I_solnolix
         {
             switch (St_InputUBX.B_MessageID)
             {
-                case 0x13://CFG_ANT
+                case UBX_ID_CFG_ANT:
                     function_UBX_ID_CFG_ANT(St_InputUBX);
                     break;
-                case 0x09://CFG_CFG
+                case UBX_ID_CFG_CFG:
                     function_UBX_ID_CFG_CFG(St_InputUBX);
                     break;
-                case 0x06://CFG_DAT
+                case UBX_ID_CFG_DAT:
                     function_UBX_ID_CFG_DAT(St_InputUBX);
                     break;
-                case 0x12://CFG_EKF
+                case UBX_ID_CFG_EKF:
                     function_UBX_ID_CFG_EKF(St_InputUBX);
                     break;
-                case 0x0E://CFG_FXN
+                case UBX_ID_CFG_FXN:
                     function_UBX_ID_CFG_FXN(St_InputUBX);
                     break;
-                case 0x02://CFG_INF
+                case UBX_ID_CFG_INF:
                     function_UBX_ID_CFG_INF(St_InputUBX);
                     break;
-                case 0x80://CFG_LIC
+                case UBX_ID_CFG_LIC:
                     function_UBX_ID_CFG_LIC(St_InputUBX);
                     break;
-                case 0x01://CFG_MSG
+                case UBX_ID_CFG_MSG:
                     function_UBX_ID_CFG_MSG(St_InputUBX);
                     break;
-                case 0x1A://CFG_NAV2
+                case UBX_ID_CFG_NAV2:
                     function_UBX_ID_CFG_NAV2(St_InputUBX);
                     break;
-                case 0x17://CFG_NMEA
+                case UBX_ID_CFG_NMEA:
                     function_UBX_ID_CFG_NMEA(St_InputUBX);
                     break;
-                case 0x00://CFG_PRT
+                case UBX_ID_CFG_PRT:
                     function_UBX_ID_CFG_PRT(St_InputUBX);
                     break;
-                case 0x08://CFG_RATE
+                case UBX_ID_CFG_RATE:
                     function_UBX_ID_CFG_RATE(St_InputUBX);
                     break;
-                case 0x04://CFG_RST
+                case UBX_ID_CFG_RST:
                     function_UBX_ID_CFG_RST(St_InputUBX);
                     break;
-                case 0x11://CFG_RXM
+                case UBX_ID_CFG_RXM:
                     function_UBX_ID_CFG_RXM(St_InputUBX);
                     break;
-                case 0x16://CFG_SBAS
+                case UBX_ID_CFG_SBAS:
                     function_UBX_ID_CFG_SBAS(St_InputUBX);
                     break;
-                case 0x10://CFG_TM
+                case UBX_ID_CFG_TM:
                     function_UBX_ID_CFG_TM(St_InputUBX);
                     break;
-                case 0x19://CFG_TM2
+                case UBX_ID_CFG_TM2:
                     function_UBX_ID_CFG_TM2(St_InputUBX);
                     break;
-                case 0x1D://CFG_TMODE
+                case UBX_ID_CFG_TMODE:
                     function_UBX_ID_CFG_TMODE(St_InputUBX);
                     break;
-                case 0x07://CFG_TP
+                case UBX_ID_CFG_TP:
                     function_UBX_ID_CFG_TP(St_InputUBX);
                     break;
-                case 0x1B://CFG_USB
+                case UBX_ID_CFG_USB:
                     function_UBX_ID_CFG_USB(St_InputUBX);
                     break;
                 case 0x03://CFG_Reserve1

@@ -51,8 +51,8 @@ namespace G_Rays_I_solnolix
             DataRcd.pPayload = new byte[20];
             DataRcd.B_0xB5 = 0xB5;
             DataRcd.B_0x62 = 0x62;
-            DataRcd.B_MessageClass = 6;
-            DataRcd.B_MessageID = 0;
+            DataRcd.B_MessageClass = UBX_CLASS_CFG;
+            DataRcd.B_MessageID = UBX_ID_CFG_PRT;
             DataRcd.u16Lenth = 20;
 
             DataRcd.pPayload[0] = u8PortId;
@@ -129,8 +129,8 @@ namespace G_Rays_I_solnolix
                     DataRcd.pPayload = new byte[2];
                     DataRcd.B_0xB5 = 0xB5;
                     DataRcd.B_0x62 = 0x62;
-                    DataRcd.B_MessageClass = 6;
-                    DataRcd.B_MessageID = 1;
+                    DataRcd.B_MessageClass = UBX_CLASS_CFG;
+                    DataRcd.B_MessageID = UBX_ID_CFG_MSG;
                     DataRcd.u16Lenth = 2;
 
                     DataRcd.pPayload[0] = first3Bits_temp;
@@ -205,8 +205,8 @@ namespace G_Rays_I_solnolix
                         DataRcd.pPayload = new byte[6];
                         DataRcd.B_0xB5 = 0xB5;
                         DataRcd.B_0x62 = 0x62;
-                        DataRcd.B_MessageClass = 6;
-                        DataRcd.B_MessageID = 1;
+                        DataRcd.B_MessageClass = UBX_CLASS_CFG;
+                        DataRcd.B_MessageID = UBX_ID_CFG_MSG;
                         DataRcd.u16Lenth = 6;
 
                         DataRcd.pPayload[0] = first3Bits_temp;
@@ -450,8 +450,8 @@ namespace G_Rays_I_solnolix
             Buffer.pPayload = new byte[6];
             Buffer.B_0xB5 = 0xB5;
             Buffer.B_0x62 = 0x62;
-            Buffer.B_MessageClass = 6;
-            Buffer.B_MessageID = 8;
+            Buffer.B_MessageClass = UBX_CLASS_CFG;
+            Buffer.B_MessageID = UBX_ID_CFG_RATE;
             Buffer.u16Lenth = 6;
 
             Buffer.pPayload[0] = (byte)(BasicUpdateRateValue % 0x100);
@@ -498,8 +498,8 @@ namespace G_Rays_I_solnolix
             Buffer.pPayload = new byte[6];
             Buffer.B_0xB5 = 0xB5;
             Buffer.B_0x62 = 0x62;
-            Buffer.B_MessageClass = 6;
-            Buffer.B_MessageID = 8;
+            Buffer.B_MessageClass = UBX_CLASS_CFG;
+            Buffer.B_MessageID = UBX_ID_CFG_RATE;
             Buffer.u16Lenth = 6;
 
             Buffer.pPayload[0] = (byte)(BasicUpdateRateValue % 0x100);
@@ -638,8 +638,8 @@ namespace G_Rays_I_solnolix
             DataRcd.pPayload = new byte[20];
             DataRcd.B_0xB5 = 0xB5;
             DataRcd.B_0x62 = 0x62;
-            DataRcd.B_MessageClass = 6;
-            DataRcd.B_MessageID = 7;
+            DataRcd.B_MessageClass = UBX_CLASS_CFG;
+            DataRcd.B_MessageID = UBX_ID_CFG_TP;
             DataRcd.u16Lenth = 20;
 
             // The milliseconds are scaled by 1000 before being written as 32-bit little-endian
@@ -679,8 +679,8 @@ namespace G_Rays_I_solnolix
             Buffer.pPayload = new byte[4];
             Buffer.B_0xB5 = 0xB5;
             Buffer.B_0x62 = 0x62;
-            Buffer.B_MessageClass = 6;
-            Buffer.B_MessageID = 4;
+            Buffer.B_MessageClass = UBX_CLASS_CFG;
+            Buffer.B_MessageID = UBX_ID_CFG_RST;
             Buffer.u16Lenth = 4;
 
             if (WarmStartradioButton2.Checked)   //暖啟動
@@ -817,8 +817,8 @@ namespace G_Rays_I_solnolix
             DataRcd.pPayload = new byte[8];
             DataRcd.B_0xB5 = 0xB5;
             DataRcd.B_0x62 = 0x62;
-            DataRcd.B_MessageClass = 6;
-            DataRcd.B_MessageID = 0x16;
+            DataRcd.B_MessageClass = UBX_CLASS_CFG;
+            DataRcd.B_MessageID = UBX_ID_CFG_SBAS;
             DataRcd.u16Lenth = 8;
 
             DataRcd.pPayload[0] = mode;
@@ -1066,8 +1066,8 @@ namespace G_Rays_I_solnolix
                         Buffer.pPayload = new byte[12];
                         Buffer.B_0xB5 = 0xB5;
                         Buffer.B_0x62 = 0x62;
-                        Buffer.B_MessageClass = 6;
-                        Buffer.B_MessageID = 9;     //save alway
+                        Buffer.B_MessageClass = UBX_CLASS_CFG;
+                        Buffer.B_MessageID = UBX_ID_CFG_CFG;     //save alway
                         Buffer.u16Lenth = 12;
 
 

@@ -461,8 +461,8 @@ namespace G_Rays_I_solnolix
             St_UBX.pPayload = new byte[40];
             St_UBX.B_0xB5 = 0xB5;
             St_UBX.B_0x62 = 0x62;
-            St_UBX.B_MessageClass = 0x06;
-            St_UBX.B_MessageID = 0x1A;
+            St_UBX.B_MessageClass = UBX_CLASS_CFG;
+            St_UBX.B_MessageID = UBX_ID_CFG_NAV2;
             St_UBX.u16Lenth = 40;
             // The flag holds the result of the last key-up check to run, so any field that its
             // own check left red also counts as a setting error.
@@ -599,8 +599,8 @@ namespace G_Rays_I_solnolix
                 St_UBXInternal.pPayload = new byte[6];
                 St_UBXInternal.B_0xB5 = 0xB5;
                 St_UBXInternal.B_0x62 = 0x62;
-                St_UBXInternal.B_MessageClass = 0x06;
-                St_UBXInternal.B_MessageID = 0x08;
+                St_UBXInternal.B_MessageClass = UBX_CLASS_CFG;
+                St_UBXInternal.B_MessageID = UBX_ID_CFG_RATE;
                 St_UBXInternal.u16Lenth = 6;
 
                 St_UBXInternal.pPayload[0] = (byte)((ClearSection >> 0) & 0xFF);
