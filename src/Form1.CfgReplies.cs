@@ -639,7 +639,7 @@ namespace G_Rays_I_solnolix
             // A single byte in hundredths. For example, 50 is shown as 0.50.
             D_RevNAV2DR5 = St_InputUBX.pPayload[28];
             D_RevNAV2DR5 /= 100;
-            textBox＿StaticHoldThreshold.Text = D_RevNAV2DR5.ToString("f2");
+            textBox_StaticHoldThreshold.Text = D_RevNAV2DR5.ToString("f2");
         }
 
         private void function_UBX_ID_CFG_NMEA(TYPE_UBX St_InputUBX)
@@ -743,7 +743,7 @@ namespace G_Rays_I_solnolix
                 if ((St_InputUBX.pPayload[1] & 0x04) != 0) checkBox3_Service3.Checked = true;
                 else checkBox3_Service3.Checked = false;
 
-                comboBox1＿SearchCH.Text = ((St_InputUBX.pPayload[2])).ToString();
+                comboBox1_SearchCH.Text = ((St_InputUBX.pPayload[2])).ToString();
 
                 byte[] prndata = new byte[19];
                 int prncount = 0;

@@ -30,7 +30,7 @@ namespace G_Rays_I_solnolix {
             interfaceUpdateHandler = new HandleInterfaceUpdateDelegate(UpdateTextBox);
             Fg_strUBXAckRx = false;
             u16SendConfigurationToGPSCount = 0;
-            u8SendConfigurationToGPSChecdSum = 0;
+            u8SendConfigurationToGPSLineCount = 0;
             u16PollCommandForSaveConfigIndex = 0;
             ACKED_MSG.u8MSG_Class = 0;
             ACKED_MSG.u8MSG_ID = 0;
@@ -47,7 +47,7 @@ namespace G_Rays_I_solnolix {
 
         private void Form1_Load(object sender, EventArgs e) {
             byte PortCnt;
-            bool Fg_ConnectorCodk;
+            bool Fg_ConnectorFound;
             // The path is taken in the program's own folder, whatever the current directory.
             // "G-Rays I.exe" is 12 characters. Cutting 12 from the full path leaves the directory
             // with its trailing separator.
@@ -99,7 +99,7 @@ namespace G_Rays_I_solnolix {
             // waiting after one second is kept open and selected, and its saved COM and baud
             // values are replaced.
             PortCnt = 0;
-            Fg_ConnectorCodk = false;
+            Fg_ConnectorFound = false;
             do {
                 // Opening a port that does not exist or is in use throws. The empty catch skips to
                 // the next number.
@@ -114,7 +114,7 @@ namespace G_Rays_I_solnolix {
                     // one-second wait was sent by the device since opening.
                     System.Threading.Thread.Sleep(1000);
                     if (serialPort1.BytesToRead != 0) {
-                        Fg_ConnectorCodk = true;
+                        Fg_ConnectorFound = true;
                     } else {
                         // Ports without traffic are closed so the next iteration can reuse
                         // serialPort1. The port that matched stays open for the connected state.
@@ -123,9 +123,9 @@ namespace G_Rays_I_solnolix {
                 } catch {
 
                 }
-            } while ((Fg_ConnectorCodk != true) && (PortCnt != 40));
+            } while ((Fg_ConnectorFound != true) && (PortCnt != 40));
             // If no port answered, the button text is left unchanged and the port stays closed.
-            if (Fg_ConnectorCodk == true) {
+            if (Fg_ConnectorFound == true) {
                 comboBox_PgaeSelectComport.Text = "COM" + PortCnt;
                 comboBox_PgaeSelectBR.Text = "57600";
 
@@ -496,10 +496,10 @@ namespace G_Rays_I_solnolix {
             // Target 3 is USB, which has no baud rate, so the baud controls are disabled.
             if (u8Target == 3) {
                 comboBox3_PS_BaudRate.Enabled = false;
-                checkBox1＿PS_AutoBaudRate.Enabled = false;
+                checkBox1_PS_AutoBaudRate.Enabled = false;
             } else {
                 comboBox3_PS_BaudRate.Enabled = true;
-                checkBox1＿PS_AutoBaudRate.Enabled = true;
+                checkBox1_PS_AutoBaudRate.Enabled = true;
                 if (u8Target > 3) {
                     return;
                 }

@@ -472,7 +472,7 @@ namespace G_Rays_I_solnolix
             {
                 label1_ProtocolIn.Visible = true;
                 comboBox_PS_ProtocloIn.Visible = true;
-                checkBox1＿PS_AutoBaudRate.Visible = true;
+                checkBox1_PS_AutoBaudRate.Visible = true;
             }
 
         }
@@ -485,7 +485,7 @@ namespace G_Rays_I_solnolix
             {
                 label1_ProtocolIn.Visible = true;
                 comboBox_PS_ProtocloIn.Visible = true;
-                checkBox1＿PS_AutoBaudRate.Visible = true;
+                checkBox1_PS_AutoBaudRate.Visible = true;
                 comboBox1_PS_Target.Items.Clear();
                 comboBox1_PS_Target.Items.Add("1-UART1(Bluetooth)");
                 comboBox1_PS_Target.Items.Add("2-UART2(No Connect)");
@@ -560,7 +560,7 @@ namespace G_Rays_I_solnolix
         private void textBox_PayloadLength_KeyUp(object sender, KeyEventArgs e)
         {
             // The payload length is entered in decimal, not hex, so only digits pass.
-            if (Is_StrHEX1(textBox_PayloadLength.Text))
+            if (Is_StrDecimal(textBox_PayloadLength.Text))
             {
                 textBox_PayloadLength.BackColor = System.Drawing.Color.White;
                 Fg_textBox_PayloadLength = true;
@@ -580,7 +580,7 @@ namespace G_Rays_I_solnolix
             Fg_textBox_MemoryPayload = false;
             string str = textBox_MemoryPayload.Text;
             float i;
-            if (Is_StrHEX2(str) == false)
+            if (Is_StrHEXOrSpace(str) == false)
             {
                 textBox_MemoryPayload.BackColor = System.Drawing.Color.Red;
                 return;
@@ -632,9 +632,9 @@ namespace G_Rays_I_solnolix
             return true;
         }
 
-        private bool Is_StrHEX1(string str)
+        private bool Is_StrDecimal(string str)
         {
-            // Despite the name, this accepts decimal digits only, and an empty string is rejected.
+            // This accepts decimal digits only, and an empty string is rejected.
             if (str.Length == 0)
                 return false; ;
 
@@ -651,7 +651,7 @@ namespace G_Rays_I_solnolix
             return true;
         }
 
-        private bool Is_StrHEX2(string str)
+        private bool Is_StrHEXOrSpace(string str)
         {
             // Accepts hex digits and spaces. An empty string is rejected.
             if (str.Length == 0)
@@ -694,13 +694,13 @@ namespace G_Rays_I_solnolix
 
                 string TempPayloadLength = textBox_PayloadLength.Text;
                 if (TempPayloadLength.Length == 1)
-                    TempPayloadLength = StrToByte_1Char1(TempPayloadLength);
+                    TempPayloadLength = DecStrToWord_1Char(TempPayloadLength);
                 else if (TempPayloadLength.Length == 2)
-                    TempPayloadLength = StrToByte_2Char2(TempPayloadLength);
+                    TempPayloadLength = DecStrToWord_2Char(TempPayloadLength);
                 else if (TempPayloadLength.Length == 3)
-                    TempPayloadLength = StrToByte_3Char3(TempPayloadLength);
+                    TempPayloadLength = DecStrToWord_3Char(TempPayloadLength);
                 else if (TempPayloadLength.Length == 4)
-                    TempPayloadLength = StrToByte_4Char4(TempPayloadLength);
+                    TempPayloadLength = DecStrToWord_4Char(TempPayloadLength);
 
 
                 //---TempPayload formate
@@ -774,14 +774,14 @@ namespace G_Rays_I_solnolix
         /// Turns a decimal length into four hex digits. For example, "20" gives " 0x0014". One or
         /// two digits are parsed as a byte, so values over 255 would throw here.
         /// </summary>
-        private string StrToByte_1Char1(string str)
+        private string DecStrToWord_1Char(string str)
         {
 
             byte Byte1Char = byte.Parse(str);
             return (str = " 0x" + string.Format("{0:X04}", Byte1Char));
         }
 
-        private string StrToByte_2Char2(string str)
+        private string DecStrToWord_2Char(string str)
         {
             byte Byte2Char = byte.Parse(str);
             return (str = " 0x" + string.Format("{0:X04}", Byte2Char));
@@ -791,13 +791,13 @@ namespace G_Rays_I_solnolix
         /// Three or four decimal digits are parsed as a ushort. For example, "255" gives " 0x00FF",
         /// and values over 65535 throw.
         /// </summary>
-        private string StrToByte_3Char3(string str)
+        private string DecStrToWord_3Char(string str)
         {
             ushort Byte3Char = ushort.Parse(str);
             return (str = " 0x" + string.Format("{0:X04}", Byte3Char));
         }
 
-        private string StrToByte_4Char4(string str)
+        private string DecStrToWord_4Char(string str)
         {
             ushort Byte4Char = ushort.Parse(str);
             return (str = " 0x" + string.Format("{0:X04}", Byte4Char));
@@ -824,27 +824,28 @@ namespace G_Rays_I_solnolix
 
             // The index is cast to byte, so the layout assumes each "x" appears within the first
             // 255 characters of the remaining text.
-            byte a = (byte)strMemo.IndexOf("x");
-            CmdToSend.B_MessageClass = System.Convert.ToByte(strMemo.Substring(a + 1, 2), 16);
-            // Removing a + 4 characters drops the "x", the two digits and the following space.
-            strMemo = strMemo.Remove(0, a + 4);
+            byte IndexOfX = (byte)strMemo.IndexOf("x");
+            CmdToSend.B_MessageClass = System.Convert.ToByte(strMemo.Substring(IndexOfX + 1, 2), 16);
+            // Removing IndexOfX + 4 characters drops the "x", the two digits and the following
+            // space.
+            strMemo = strMemo.Remove(0, IndexOfX + 4);
 
-            a = (byte)strMemo.IndexOf("x");
-            CmdToSend.B_MessageID = System.Convert.ToByte(strMemo.Substring(a + 1, 2), 16);
-            strMemo = strMemo.Remove(0, a + 4);
+            IndexOfX = (byte)strMemo.IndexOf("x");
+            CmdToSend.B_MessageID = System.Convert.ToByte(strMemo.Substring(IndexOfX + 1, 2), 16);
+            strMemo = strMemo.Remove(0, IndexOfX + 4);
 
-            a = (byte)strMemo.IndexOf("x");
-            ushort PayloadLength_ConvertToUshort = System.Convert.ToUInt16(strMemo.Substring(a + 1, 4), 16);
+            IndexOfX = (byte)strMemo.IndexOf("x");
+            ushort PayloadLength_ConvertToUshort = System.Convert.ToUInt16(strMemo.Substring(IndexOfX + 1, 4), 16);
             CmdToSend.pPayload = new byte[PayloadLength_ConvertToUshort];
             CmdToSend.u16Lenth = (short)PayloadLength_ConvertToUshort;
 
-            // Removing a + 6 characters drops the "x", the four length digits and the following
-            // space.
-            strMemo = strMemo.Remove(0, a + 6);
+            // Removing IndexOfX + 6 characters drops the "x", the four length digits and the
+            // following space.
+            strMemo = strMemo.Remove(0, IndexOfX + 6);
             for (int k = 0; k < CmdToSend.pPayload.Length; k++)
             {
-                a = (byte)strMemo.IndexOf("x");
-                CmdToSend.pPayload[k] = Convert.ToByte(strMemo.Substring(a + 1, 2), 16);
+                IndexOfX = (byte)strMemo.IndexOf("x");
+                CmdToSend.pPayload[k] = Convert.ToByte(strMemo.Substring(IndexOfX + 1, 2), 16);
 
                 // Five or fewer characters remaining means this is the last token. If it is not
                 // also the last expected byte, the send is abandoned.
@@ -859,7 +860,7 @@ namespace G_Rays_I_solnolix
                         k = CmdToSend.pPayload.Length;//當Length給1時防止expansion data造成宣告長度不足而當機
                 }
                 else
-                    strMemo = strMemo.Remove(0, a + 4);
+                    strMemo = strMemo.Remove(0, IndexOfX + 4);
             }
 
             // The checksum bytes are computed and returned by the send call. They are not used
@@ -972,7 +973,7 @@ namespace G_Rays_I_solnolix
             label_GPSOutputBR.Text = "Baud Rate";
             label1_ProtocolIn.Text = "Protocol In";
             button1_ConfigPortSetting.Text = "Set";
-            checkBox1＿PS_AutoBaudRate.Text = "Auto Baud Rate";
+            checkBox1_PS_AutoBaudRate.Text = "Auto Baud Rate";
 
             groupBox_NMEAOutputConfig.Text = "UBX and NMEA Portocol Output Configuration";
 
@@ -1002,7 +1003,7 @@ namespace G_Rays_I_solnolix
             button6_Reset.Text = "Reset";
 
             //-------------Batch Configuration
-            checkBox1＿SaveToGPSInternal.Text = "Save to GPS internal for default";
+            checkBox1_SaveToGPSInternal.Text = "Save to GPS internal for default";
             button_OpenConfigFilePath.Text = "Select configuration file";
             button_ConfigByFile.Text = "Configuration To GPS";
             button_SaveGPSConfigurationToFile.Text = "Save GPS Configuration To File";
@@ -1015,7 +1016,7 @@ namespace G_Rays_I_solnolix
             checkBox1_Service1.Text = "Use SBAS GEOs as a ranging source (for navigation)";
             checkBox2_Service2.Text = "Use SBAS Differential Corrections";
             checkBox3_Service3.Text = "Use SBAS Integrity Information";
-            label＿SearchCH.Text = "Number of search channels";
+            label_SearchCH.Text = "Number of search channels";
             button1_SBAS.Text = "Set";
 
             //--------- Navigation Configuration

@@ -16,7 +16,7 @@ namespace G_Rays_I_solnolix
         /// layout "?CC II LL HH PP PP ...": one leading character, then two-digit hex fields each
         /// followed by one separator, so field k starts at 1 + 3k.
         /// </summary>
-        private void Send_UBX_CMD_FROM_ASSCI(string strcmd)
+        private void Send_UBX_CMD_FROM_ASCII(string strcmd)
         {
             TYPE_UBX      St_OutputCmd = new TYPE_UBX();
 
@@ -186,7 +186,7 @@ namespace G_Rays_I_solnolix
                         // which matches the progress maximum set below. The resend counters start
                         // from no step polled yet.
                         u16PollCommandForSaveConfigIndex = 1;
-                        u16ResendCmpareCount = 0xFFFF;
+                        u16ResendCompareIndex = 0xFFFF;
                         u16ResendTimeOutCount = 0;
 
                         progressBar_SaveConfig.Maximum = 76;
@@ -220,14 +220,14 @@ namespace G_Rays_I_solnolix
         {
             // A call for the same step as the last one means that step was not answered: its poll
             // is sent again, and the tenth call in a row ends the save as a time-out.
-            if (u16ResendCmpareCount == u16PollCommandForSaveConfigIndex)
+            if (u16ResendCompareIndex == u16PollCommandForSaveConfigIndex)
             {
                 if ((u16ResendTimeOutCount += 1) == 10)
                 {
                     u16PollCommandForSaveConfigIndex = 0;
 
                     u16ResendTimeOutCount = 0;
-                    u16ResendCmpareCount = 0xFFFF;
+                    u16ResendCompareIndex = 0xFFFF;
 
                     progressBar_SaveConfig.Visible = false;
                     progressBar_SaveConfig.Value = 0;
@@ -584,7 +584,7 @@ namespace G_Rays_I_solnolix
                     u16PollCommandForSaveConfigIndex = 0;
 
                     u16ResendTimeOutCount = 0;
-                    u16ResendCmpareCount = 0xFFFF;
+                    u16ResendCompareIndex = 0xFFFF;
 
                     progressBar_SaveConfig.Visible = false;
                     progressBar_SaveConfig.Value = 0;
@@ -609,7 +609,7 @@ namespace G_Rays_I_solnolix
                     u16PollCommandForSaveConfigIndex = 0;
 
                     u16ResendTimeOutCount = 0;
-                    u16ResendCmpareCount = 0xFFFF;
+                    u16ResendCompareIndex = 0xFFFF;
 
                     progressBar_SaveConfig.Visible = false;
                     progressBar_SaveConfig.Value = 0;
@@ -624,7 +624,7 @@ namespace G_Rays_I_solnolix
                     break;
             }
             // Records which step was just polled, for comparison on the next call.
-            u16ResendCmpareCount = u16PollCommandForSaveConfigIndex;
+            u16ResendCompareIndex = u16PollCommandForSaveConfigIndex;
         }
 
         /// <summary>
@@ -1008,7 +1008,7 @@ namespace G_Rays_I_solnolix
         {
             if (u16PollCommandForSaveConfigIndex >= 64 && u16PollCommandForSaveConfigIndex <= 67)
             {
-                bool Fg_GreaterThanLength = false;
+                bool BoolIndexIncrease = false;
                 // An empty reply is ignored, because payload[0] selects the port.
                 if (St_InputUBX.u16Lenth == 0) return;
                 switch (St_InputUBX.pPayload[0])
@@ -1019,35 +1019,35 @@ namespace G_Rays_I_solnolix
                         if (u16PollCommandForSaveConfigIndex == 64)
                         {
                             u16PollCommandForSaveConfigIndex = 65;
-                            Fg_GreaterThanLength = true;
+                            BoolIndexIncrease = true;
                         }
                         break;
                     case 0x01://UART1
                         if (u16PollCommandForSaveConfigIndex == 65)
                         {
                             u16PollCommandForSaveConfigIndex = 66;
-                            Fg_GreaterThanLength = true;
+                            BoolIndexIncrease = true;
                         }
                         break;
                     case 0x02://UART2
                         if (u16PollCommandForSaveConfigIndex == 66)
                         {
                             u16PollCommandForSaveConfigIndex = 67;
-                            Fg_GreaterThanLength = true;
+                            BoolIndexIncrease = true;
                         }
                         break;
                     case 0x03://USB
                         if (u16PollCommandForSaveConfigIndex == 67)
                         {
                             u16PollCommandForSaveConfigIndex = 68;
-                            Fg_GreaterThanLength = true;
+                            BoolIndexIncrease = true;
                         }
                         break;
                 }
-                if (Fg_GreaterThanLength)
+                if (BoolIndexIncrease)
                 {
                     // File line format: the name, then class, ID, length low, length high and
-                    // payload, each as " XX". This is the layout that Send_UBX_CMD_FROM_ASSCI
+                    // payload, each as " XX". This is the layout that Send_UBX_CMD_FROM_ASCII
                     // reads back.
                     sw.Write("CFG-PRT -" + string.Format(" {0:X02}", St_InputUBX.B_MessageClass) + string.Format(" {0:X02}", St_InputUBX.B_MessageID) + string.Format(" {0:X02}", (byte)(St_InputUBX.u16Lenth & 0xFF)) + string.Format(" {0:X02}", (byte)(St_InputUBX.u16Lenth >> 8)));
                     for (UInt16 u16index = 0; u16index < St_InputUBX.u16Lenth; u16index++) sw.Write(string.Format(" {0:X02}", St_InputUBX.pPayload[u16index]));
@@ -1077,8 +1077,8 @@ namespace G_Rays_I_solnolix
                 for (int i = 0; i < comboBox_PS_ProtocloIn.Items.Count; i++)
                 {
                     string strtemp = comboBox_PS_ProtocloIn.Items[i].ToString();
-                    byte TARGET = (byte)strtemp.IndexOf("-");
-                    strtemp = strtemp.Remove(TARGET);
+                    byte DashIndex = (byte)strtemp.IndexOf("-");
+                    strtemp = strtemp.Remove(DashIndex);
                     UInt16 u16Count = UInt16.Parse(strtemp);
                     if (u16Count == inMode)
                     {
@@ -1090,8 +1090,8 @@ namespace G_Rays_I_solnolix
                 for (int i = 0; i < comboBox2_PS_ProtocolOut.Items.Count; i++)
                 {
                     string strtemp = comboBox2_PS_ProtocolOut.Items[i].ToString();
-                    byte TARGET = (byte)strtemp.IndexOf("-");
-                    strtemp = strtemp.Remove(TARGET);
+                    byte DashIndex = (byte)strtemp.IndexOf("-");
+                    strtemp = strtemp.Remove(DashIndex);
                     UInt16 u16Count = UInt16.Parse(strtemp);
                     if (u16Count == outMode)
                     {
@@ -1100,8 +1100,8 @@ namespace G_Rays_I_solnolix
                     }
                 }
 
-                if (boolAutobauding != 0) checkBox1＿PS_AutoBaudRate.Checked = true;
-                else checkBox1＿PS_AutoBaudRate.Checked = false;
+                if (boolAutobauding != 0) checkBox1_PS_AutoBaudRate.Checked = true;
+                else checkBox1_PS_AutoBaudRate.Checked = false;
             }
         }
         

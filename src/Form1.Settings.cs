@@ -41,7 +41,7 @@ namespace G_Rays_I_solnolix
             u16InProtLast = converter.CharToShort(comboBox_PS_ProtocloIn.Text[0]);
 
             u16AutoBaud = 0;
-            if (checkBox1＿PS_AutoBaudRate.Checked == true)
+            if (checkBox1_PS_AutoBaudRate.Checked == true)
                 u16AutoBaud = 1;
 
 
@@ -119,12 +119,12 @@ namespace G_Rays_I_solnolix
                     // fields become the message class and ID of the sentence.
                     int index = EditTxt.IndexOf(" ");
                     EditTxt = EditTxt.Remove(index);
-                    string first3Bits = EditTxt.Remove(2);
-                    string last3Bits = EditTxt.Remove(0, 3);
+                    string strMessageClass = EditTxt.Remove(2);
+                    string strMessageID = EditTxt.Remove(0, 3);
 
 
-                    byte first3Bits_temp = Convert.ToByte(first3Bits, 16);         //將string轉成byte hex  10
-                    byte last3Bits_temp = Convert.ToByte(last3Bits, 16);         //將string轉成byte hex  7
+                    byte u8MessageClass = Convert.ToByte(strMessageClass, 16);         //將string轉成byte hex  10
+                    byte u8MessageID = Convert.ToByte(strMessageID, 16);         //將string轉成byte hex  7
 
                     DataRcd.pPayload = new byte[2];
                     DataRcd.B_0xB5 = 0xB5;
@@ -133,8 +133,8 @@ namespace G_Rays_I_solnolix
                     DataRcd.B_MessageID = UBX_ID_CFG_MSG;
                     DataRcd.u16Lenth = 2;
 
-                    DataRcd.pPayload[0] = first3Bits_temp;
-                    DataRcd.pPayload[1] = last3Bits_temp;
+                    DataRcd.pPayload[0] = u8MessageClass;
+                    DataRcd.pPayload[1] = u8MessageID;
 
                     Send_UBX_CMD(DataRcd.B_0xB5, DataRcd.B_0x62, DataRcd.B_MessageClass,
                          DataRcd.B_MessageID, DataRcd.u16Lenth, DataRcd.pPayload,
@@ -185,12 +185,12 @@ namespace G_Rays_I_solnolix
                         string EditTxt = listBox1_NMEASentence.Items[i].ToString();
                         int index = EditTxt.IndexOf(" ");
                         EditTxt = EditTxt.Remove(index);
-                        string first3Bits = EditTxt.Remove(2);
-                        string last3Bits = EditTxt.Remove(0, 3);
+                        string strMessageClass = EditTxt.Remove(2);
+                        string strMessageID = EditTxt.Remove(0, 3);
 
 
-                        byte first3Bits_temp = Convert.ToByte(first3Bits, 16);         //將string轉成byte hex  10
-                        byte last3Bits_temp = Convert.ToByte(last3Bits, 16);         //將string轉成byte hex  7
+                        byte u8MessageClass = Convert.ToByte(strMessageClass, 16);         //將string轉成byte hex  10
+                        byte u8MessageID = Convert.ToByte(strMessageID, 16);         //將string轉成byte hex  7
 
                         // byte.Parse accepts only 0 to 255. Any other text throws out of the
                         // handler.
@@ -209,8 +209,8 @@ namespace G_Rays_I_solnolix
                         DataRcd.B_MessageID = UBX_ID_CFG_MSG;
                         DataRcd.u16Lenth = 6;
 
-                        DataRcd.pPayload[0] = first3Bits_temp;
-                        DataRcd.pPayload[1] = last3Bits_temp;
+                        DataRcd.pPayload[0] = u8MessageClass;
+                        DataRcd.pPayload[1] = u8MessageID;
                         DataRcd.pPayload[2] = m_PortNum;
                         DataRcd.pPayload[3] = m_T1;
                         DataRcd.pPayload[4] = m_T2;
@@ -523,42 +523,42 @@ namespace G_Rays_I_solnolix
         /// </summary>
         private void textBox_EditLEDperiod_KeyUp(object sender, KeyEventArgs e)
         {
-            string tempI = textBox_EditLEDperiod.Text;  //led flashing period
-            string tempJ = textBox_EditLEDDimLength.Text;    //led duty cycle of flashing period
-            int Px, Py;
-            if (tempI.IndexOf("0") == 0)
+            string strPeriod = textBox_EditLEDperiod.Text;  //led flashing period
+            string strOnTime = textBox_EditLEDDimLength.Text;    //led duty cycle of flashing period
+            int Period, onTime;
+            if (strPeriod.IndexOf("0") == 0)
             {
-                tempI = tempI.Remove(0, 1);
-                textBox_EditLEDperiod.Text = tempI;
+                strPeriod = strPeriod.Remove(0, 1);
+                textBox_EditLEDperiod.Text = strPeriod;
             }
-            if (tempI == "")
+            if (strPeriod == "")
             {
                 textBox_EditLEDperiod.Text = "2000";
-                tempI = "2000";
+                strPeriod = "2000";
             }
 
             try
             {
-                Px = int.Parse(tempI);
+                Period = int.Parse(strPeriod);
             }
             catch
             {
                 textBox_EditLEDperiod.Text = "2000";
-                tempI = "2000";
-                Px = int.Parse(tempI);
+                strPeriod = "2000";
+                Period = int.Parse(strPeriod);
             }
 
             // The on-time box is parsed without a guard, so an empty or non-numeric value there
             // throws here.
-            Py = int.Parse(tempJ);
+            onTime = int.Parse(strOnTime);
 
             textBox_EditLEDperiod.BackColor = Color.White;
-            if ((Px < 101) || (Px > 60000))
+            if ((Period < 101) || (Period > 60000))
             {
                 textBox_EditLEDperiod.BackColor = Color.Red;
 
             }
-            else if ((Py < 100) || (Py >= 60000) || (Py >= Px))
+            else if ((onTime < 100) || (onTime >= 60000) || (onTime >= Period))
                 textBox_EditLEDDimLength.BackColor = Color.Red;
             else
                 textBox_EditLEDDimLength.BackColor = Color.White;
@@ -567,47 +567,46 @@ namespace G_Rays_I_solnolix
 
 
         /// <summary>
-        /// This is the mirror of the handler above, with the boxes swapped: Px is the on-time, Py
-        /// is the period, and the on-time default is 1000.
+        /// This is the mirror of the handler above for the on-time box, whose default is 1000.
         /// </summary>
         private void textBox_EditLEDDimLength_KeyUp(object sender, KeyEventArgs e)
         {
-            string tempI = textBox_EditLEDDimLength.Text;
-            string tempJ = textBox_EditLEDperiod.Text;
-            int Px, Py;
-            if (tempI.IndexOf("0") == 0)
+            string strOnTime = textBox_EditLEDDimLength.Text;
+            string strPeriod = textBox_EditLEDperiod.Text;
+            int onTime, Period;
+            if (strOnTime.IndexOf("0") == 0)
             {
-                tempI = tempI.Remove(0, 1);
-                textBox_EditLEDDimLength.Text = tempI;
+                strOnTime = strOnTime.Remove(0, 1);
+                textBox_EditLEDDimLength.Text = strOnTime;
             }
 
-            if (tempI == "")
+            if (strOnTime == "")
             {
                 textBox_EditLEDDimLength.Text = "1000";
-                tempI = "1000";
+                strOnTime = "1000";
             }
 
-            Py = int.Parse(tempJ);
+            Period = int.Parse(strPeriod);
 
             try
             {
-                Px = int.Parse(tempI);
+                onTime = int.Parse(strOnTime);
             }
             catch
             {
                 textBox_EditLEDDimLength.Text = "1000";
-                tempI = "1000";
-                Px = int.Parse(tempI);
+                strOnTime = "1000";
+                onTime = int.Parse(strOnTime);
             }
 
 
             textBox_EditLEDperiod.BackColor = Color.White;
-            if ((Py < 101) || (Py > 60000))
+            if ((Period < 101) || (Period > 60000))
             {
                 textBox_EditLEDperiod.BackColor = Color.Red;
 
             }
-            else if ((Px < 100) || (Px >= 60000) || (Px >= Py))
+            else if ((onTime < 100) || (onTime >= 60000) || (onTime >= Period))
                 textBox_EditLEDDimLength.BackColor = Color.Red;
             else
                 textBox_EditLEDDimLength.BackColor = Color.White;
@@ -725,7 +724,7 @@ namespace G_Rays_I_solnolix
             if (checkBox2_Service2.Checked)             usage += 2;
             if (checkBox3_Service3.Checked)             usage += 4;
 
-            maxSBAS = byte.Parse(comboBox1＿SearchCH.Text);
+            maxSBAS = byte.Parse(comboBox1_SearchCH.Text);
             // A search-channel count above 3 is replaced with 1. Non-numeric text throws in
             // byte.Parse.
             if (maxSBAS > 3)    maxSBAS = 1;
@@ -766,7 +765,7 @@ namespace G_Rays_I_solnolix
                                 // For example, "120,124" gives 0x11.
                                 string MyTxt = textBox_PRNOther.Text;
                                 int[] PRNTemp = new int[19];
-                                byte com_i = 0;
+                                byte PRNCount = 0;
                                 try
                                 {
                                     for (int i = 0; i < PRNTemp.Length; i++)
@@ -776,7 +775,7 @@ namespace G_Rays_I_solnolix
                                         {
                                             PRNTemp[i] = int.Parse(MyTxt.Substring(0, index));
                                             MyTxt = MyTxt.Remove(0, index + 1);
-                                            com_i += 1;
+                                            PRNCount += 1;
                                             if (PRNTemp[i] < 120 || PRNTemp[i] > 138)
                                             { MessageBox.Show("PRN Code Number Is 120 ~ 138"); return; }
 
@@ -784,7 +783,7 @@ namespace G_Rays_I_solnolix
                                         else
                                         {
                                             PRNTemp[i] = int.Parse(MyTxt);
-                                            com_i += 1;
+                                            PRNCount += 1;
                                             if (PRNTemp[i] < 120 || PRNTemp[i] > 138)
                                             { MessageBox.Show("PRN Code Number Is 120 ~ 138"); return; }
                                             break;
@@ -798,17 +797,17 @@ namespace G_Rays_I_solnolix
                                     MessageBox.Show("PRN Code Number Is 120 ~ 138");
                                     return;
                                 }
-                                int temp = 0;
-                                for (int i = 0; i < com_i; i++)
+                                int ScanMask = 0;
+                                for (int i = 0; i < PRNCount; i++)
                                 {
                                     // Duplicate PRNs are added twice rather than OR-ed, which
                                     // carries into the next bit. Entries beyond 19 are ignored.
-                                    temp += (1 << (PRNTemp[i] - 120));
+                                    ScanMask += (1 << (PRNTemp[i] - 120));
                                 }
-                                scanMode2[0] = (byte)temp;
-                                scanMode2[1] = (byte)(temp >> 8);
-                                scanMode2[2] = (byte)(temp >> 16);
-                                scanMode2[3] = (byte)(temp >> 24);
+                                scanMode2[0] = (byte)ScanMask;
+                                scanMode2[1] = (byte)(ScanMask >> 8);
+                                scanMode2[2] = (byte)(ScanMask >> 16);
+                                scanMode2[3] = (byte)(ScanMask >> 24);
                             }
 
 
@@ -909,9 +908,9 @@ namespace G_Rays_I_solnolix
             }
 
 
-            // The stream is left open in the field and is disposed by SendConfigurationToGPSCount,
-            // either when the end flag is set or when a read fails. A file that is missing or
-            // cannot be read is refused as above.
+            // The stream is left open in the field and is disposed by
+            // SendNextConfigurationLineToGPS, either when the end flag is set or when a read fails.
+            // A file that is missing or cannot be read is refused as above.
             try
             {
                 fs = new System.IO.FileStream(myFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
@@ -948,7 +947,7 @@ namespace G_Rays_I_solnolix
 
 
 
-            u8SendConfigurationToGPSChecdSum = 0;
+            u8SendConfigurationToGPSLineCount = 0;
 
             if (serialPort1.IsOpen)
                 serialPort1.DiscardInBuffer();
@@ -968,7 +967,7 @@ namespace G_Rays_I_solnolix
         {
             if (u16SendConfigurationToGPSCount >= 1)
             {
-                SendConfigurationToGPSCount();
+                SendNextConfigurationLineToGPS();
             }
             // A step that is not answered within 20 ticks (one second) is polled again.
             else if ((u16PollCommandForSaveConfigIndex >= 1) && (Fg_PollCommandForSaveConfig || (u16ResendWaitTickCount += 1) >= 20))   //Poll SHOT change Configuration
@@ -979,7 +978,7 @@ namespace G_Rays_I_solnolix
             }
         }
         #endregion
-        private void SendConfigurationToGPSCount()
+        private void SendNextConfigurationLineToGPS()
         {
             TYPE_UBX Buffer;
 
@@ -1014,7 +1013,7 @@ namespace G_Rays_I_solnolix
                     Fg_NotClearSerialPortBuf = false;
                     FileStreamtimer.Enabled = false;
                     MessageBox.Show("Send Fail", "Error");
-                    u8SendConfigurationToGPSChecdSum = 0;
+                    u8SendConfigurationToGPSLineCount = 0;
                     u16SendConfigurationToGPSCount = 0;
                     return;
                 }
@@ -1029,11 +1028,11 @@ namespace G_Rays_I_solnolix
                 int index2 = myStr.LastIndexOf("-");
                 myStr = myStr.Remove(0, index2 + 1);
 
-                u8SendConfigurationToGPSChecdSum++;
+                u8SendConfigurationToGPSLineCount++;
 
 
 
-                Send_UBX_CMD_FROM_ASSCI(myStr);
+                Send_UBX_CMD_FROM_ASCII(myStr);
 
 
 
@@ -1054,14 +1053,14 @@ namespace G_Rays_I_solnolix
 
                     u16SendConfigurationToGPSCount = 0;
                     // Success requires that the number of lines sent equals the counted newlines.
-                    if (u8SendConfigurationToGPSChecdSum == progressBar_SaveConfig.Maximum)
+                    if (u8SendConfigurationToGPSLineCount == progressBar_SaveConfig.Maximum)
                         MessageBox.Show("Configuration sucessed", "Configuration Message");
                     else
                         MessageBox.Show("Send Fail！", "Configuration Message");
 
-                    u8SendConfigurationToGPSChecdSum = 0;
+                    u8SendConfigurationToGPSLineCount = 0;
 
-                    if (checkBox1＿SaveToGPSInternal.Checked)
+                    if (checkBox1_SaveToGPSInternal.Checked)
                     {
                         Buffer.pPayload = new byte[12];
                         Buffer.B_0xB5 = 0xB5;

@@ -37,37 +37,37 @@ namespace G_Rays_I_solnolix
         }
 
         // Fence Mask
-        private void textBox＿StaticHoldThreshold_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void textBox_StaticHoldThreshold_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            string StaticHoldThreshold = this.textBox＿StaticHoldThreshold.Text;
+            string StaticHoldThreshold = this.textBox_StaticHoldThreshold.Text;
             // An emptied box is reset to 0.0 and shown white, but the flag is left unchanged.
             if (StaticHoldThreshold == "")
             {
-                this.textBox＿StaticHoldThreshold.Text = "0.0";
-                this.textBox＿StaticHoldThreshold.BackColor = System.Drawing.Color.White;
+                this.textBox_StaticHoldThreshold.Text = "0.0";
+                this.textBox_StaticHoldThreshold.BackColor = System.Drawing.Color.White;
             }
             else
             {
                 try
                 {
-                    double doblueStaticHoldThreshold = double.Parse(StaticHoldThreshold);
+                    double doubleStaticHoldThreshold = double.Parse(StaticHoldThreshold);
                     // The range is 0.0 to 2.55 m/s, because the sent value is this number times
                     // 100 stored in one byte.
-                    if ((doblueStaticHoldThreshold > 2.55) ||
-                        (doblueStaticHoldThreshold < 0.0))
+                    if ((doubleStaticHoldThreshold > 2.55) ||
+                        (doubleStaticHoldThreshold < 0.0))
                     {
-                        this.textBox＿StaticHoldThreshold.BackColor = System.Drawing.Color.Red;
+                        this.textBox_StaticHoldThreshold.BackColor = System.Drawing.Color.Red;
                         this.Fg_TabNAV2SettingOk = false;
                     }
                     else
                     {
-                        this.textBox＿StaticHoldThreshold.BackColor = System.Drawing.Color.White;
+                        this.textBox_StaticHoldThreshold.BackColor = System.Drawing.Color.White;
                         this.Fg_TabNAV2SettingOk = true;
                     }
                 }
                 catch
                 {
-                    this.textBox＿StaticHoldThreshold.BackColor = System.Drawing.Color.Red;
+                    this.textBox_StaticHoldThreshold.BackColor = System.Drawing.Color.Red;
                     this.Fg_TabNAV2SettingOk = false;
                 }
             }
@@ -511,16 +511,16 @@ namespace G_Rays_I_solnolix
                 byte MinSVElevation = byte.Parse(this.textBox_MinSVElevation.Text);
                 byte DGPSTimeout = byte.Parse(this.textBox_DGPSTimeout.Text);
                 byte DRTimeout = byte.Parse(this.textBox_DRTimeout.Text);
-                byte HolA_ARPA = 0;
+                byte RAIMAlmanacFlags = 0;
                 // Bit 0 reflects the RAIM checkbox and bit 1 reflects the almanac checkbox.
                 // Together they give 0 to 3. The three ifs are exclusive, so at most one of them
                 // assigns a value.
                 if (this.checkBox_EnableRAIMCheck.Checked && (!this.checkBox_AllowAlmanacNavigation.Checked))
-                    HolA_ARPA = 1;
+                    RAIMAlmanacFlags = 1;
                 if ((this.checkBox_AllowAlmanacNavigation.Checked) && (!this.checkBox_EnableRAIMCheck.Checked))
-                    HolA_ARPA = 2;
+                    RAIMAlmanacFlags = 2;
                 if ((this.checkBox_EnableRAIMCheck.Checked && this.checkBox_AllowAlmanacNavigation.Checked))
-                    HolA_ARPA = 3;
+                    RAIMAlmanacFlags = 3;
                 // The DOP masks are scaled by 10 into a ushort, so 2.5 becomes 25. The 1000 upper
                 // bound checked on key-up gives at most 10000, which still fits in 16 bits.
                 ushort PDOPMask = (ushort)(double.Parse(this.textBox_PDOPMask.Text) * 10);
@@ -530,7 +530,7 @@ namespace G_Rays_I_solnolix
                 // The threshold is scaled by 100 into one byte. This is why the key-up check caps
                 // it at 2.55: 2.55 * 100 = 255 is the largest value that fits. Anything above that
                 // would wrap when cast. It is rounded to the nearest, so 2.55 gives 255.
-                byte StaticHoldThreshold = (byte)Math.Round(double.Parse(this.textBox＿StaticHoldThreshold.Text) * 100);
+                byte StaticHoldThreshold = (byte)Math.Round(double.Parse(this.textBox_StaticHoldThreshold.Text) * 100);
 
                 // Payload bytes 1 to 3, 18 to 19 and 29 to 39 are never assigned. They go out as
                 // the zeros the new array was created with.
@@ -550,7 +550,7 @@ namespace G_Rays_I_solnolix
                 St_UBX.pPayload[14] = MinSVElevation;
                 St_UBX.pPayload[15] = DGPSTimeout;
                 St_UBX.pPayload[16] = DRTimeout;
-                St_UBX.pPayload[17] = HolA_ARPA;
+                St_UBX.pPayload[17] = RAIMAlmanacFlags;
 
                 // Each 16-bit mask is split into two bytes, low byte first, just like the
                 // altitude.
@@ -642,7 +642,7 @@ namespace G_Rays_I_solnolix
                 u16SendConfigurationToGPSCount = 2;
 
                 this.FileStreamtimer.Enabled = true;
-                u8SendConfigurationToGPSChecdSum = 0;
+                u8SendConfigurationToGPSLineCount = 0;
                 // Stale input is thrown away so that replies read during the batch belong to the
                 // commands sent in it.
                 if (this.serialPort1.IsOpen == true)

@@ -193,16 +193,12 @@ namespace G_Rays_I_solnolix
         /// </summary>
         public SerialPort serialPort1;
         private ComboBox comboBox_PS_ProtocloIn;
-        /// <summary>
-        /// This name and several below use a full-width underscore character (＿), not the ASCII
-        /// one. References must copy it exactly or they will not resolve.
-        /// </summary>
-        private CheckBox checkBox1＿PS_AutoBaudRate;
+        private CheckBox checkBox1_PS_AutoBaudRate;
         private Label label1_ProtocolIn;
 
         private Button button1_SBAS;
-        private ComboBox comboBox1＿SearchCH;
-        private Label label＿SearchCH;
+        private ComboBox comboBox1_SearchCH;
+        private Label label_SearchCH;
         private CheckBox checkBox3_Service3;
         private CheckBox checkBox2_Service2;
         private CheckBox checkBox1_Service1;
@@ -214,7 +210,7 @@ namespace G_Rays_I_solnolix
         private ProgressBar progressBar_SaveConfig;
         private Button button_OpenConfigFilePath;
         private TextBox textBox_EditConfigFilePath;
-        private CheckBox checkBox1＿SaveToGPSInternal;
+        private CheckBox checkBox1_SaveToGPSInternal;
 
         private System.Windows.Forms.Timer FileStreamtimer;
         private TabPage DirectCommand;
@@ -261,7 +257,7 @@ namespace G_Rays_I_solnolix
         private Label label_StaticHoldThreshold;
         private Label label_StaticHoldThreshold1;
         private CheckBox checkBox_AllowAlmanacNavigation;
-        private TextBox textBox＿StaticHoldThreshold;
+        private TextBox textBox_StaticHoldThreshold;
         private GroupBox groupBox_NavigationInputFilters;
         private TextBox textBox_MinCNO;
         private TextBox textBox_InitialMin;
@@ -339,8 +335,8 @@ namespace G_Rays_I_solnolix
         /// </summary>
         System.IO.FileStream fs;
         /// <summary>
-        /// This count and the checksum below are unsigned and will wrap silently on overflow. A
-        /// ushort counts up to 65535, and a Byte sum wraps modulo 256.
+        /// This count and the line count below are unsigned and will wrap silently on overflow. A
+        /// ushort counts up to 65535, and a Byte count wraps modulo 256.
         /// </summary>
         ushort u16SendConfigurationToGPSCount;
         Boolean Fg_NotClearSerialPortBuf;
@@ -351,15 +347,15 @@ namespace G_Rays_I_solnolix
         TYPE_ACK_MSG ACKED_MSG;
         TYPE_ACK_MSG StACK_MSG_For_CMP;
         Boolean Fg_SendFileToGpsEnd;
-        Byte u8SendConfigurationToGPSChecdSum;
+        Byte u8SendConfigurationToGPSLineCount;
         System.IO.StreamWriter sw;
         ushort u16PollCommandForSaveConfigIndex;
         Boolean Fg_PollCommandForSaveConfig;
         /// <summary>
-        /// These counters bound the resend attempts and the timeout ticks while waiting for an
-        /// acknowledgement.
+        /// The step polled last, the count of polls of that same step and the ticks waited for its
+        /// reply; together they bound the resends while waiting for an acknowledgement.
         /// </summary>
-        ushort u16ResendCmpareCount;
+        ushort u16ResendCompareIndex;
         ushort u16ResendTimeOutCount;
         ushort u16ResendWaitTickCount;
         /// <summary>

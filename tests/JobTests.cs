@@ -88,7 +88,7 @@ namespace GpsConfig.Tests
                 Assert.Equal("3-UBX+NMEA", rig.Text("comboBox2_PS_ProtocolOut"));
                 Assert.Equal("7-UBX+NMEA+RTCM", rig.Text("comboBox_PS_ProtocloIn"));
                 rig.AltF10("comboBox3_PS_BaudRate");
-                Rig.Ui(() => rig.Get<CheckBox>("checkBox1＿PS_AutoBaudRate").Checked = true);
+                Rig.Ui(() => rig.Get<CheckBox>("checkBox1_PS_AutoBaudRate").Checked = true);
                 rig.Click("button1_ConfigPortSetting");
                 rig.Received("B5 62 06 00 14 00 01 00 00 00 D0 08 08 00 00 E1 00 00 07 00 03 00 01 00 00 00 E7 3D");
                 Assert.True(rig.Get<ToolStripMenuItem>("SaveToolStripMenuItem").Enabled);
@@ -167,11 +167,11 @@ namespace GpsConfig.Tests
             using (Rig rig = new Rig())
             {
                 Rig.Ui(() => rig.Get<RadioButton>("radioButton1_SBASDisable").Checked = true);
-                rig.Set("comboBox1＿SearchCH", c => c.Text = "0");
+                rig.Set("comboBox1_SearchCH", c => c.Text = "0");
                 rig.Tab("SBAS");
                 rig.Received("B5 62 06 16 00 00 1C 5A");
                 Assert.True(Rig.Wait(() => rig.Get<RadioButton>("radioButton2_SBASEnable").Checked));
-                Assert.Equal("3", rig.Text("comboBox1＿SearchCH"));
+                Assert.Equal("3", rig.Text("comboBox1_SearchCH"));
                 Assert.False(rig.Get<CheckBox>("checkBox3_Service3").Checked);
                 Rig.Ui(() => rig.Get<RadioButton>("radioButton_PRNEGNOS").PerformClick());
                 Assert.Equal("120,124,126,131", rig.Text("textBox_PRNOther"));
@@ -193,7 +193,7 @@ namespace GpsConfig.Tests
                 Assert.Equal("3 - Automotive", rig.Text("comboBox_DynamicPlatform"));
                 Assert.Equal("300", rig.Text("textBox_TAccurancyMask"));
                 rig.Type("textBox_Fixed", "1.15");
-                rig.Type("textBox＿StaticHoldThreshold", "2.55");
+                rig.Type("textBox_StaticHoldThreshold", "2.55");
                 rig.Click("button_NAV2");
                 rig.Received("B5 62 06 1A 28 00 03 00 00 00 03 03 10 02 73 00 00 00 14 07 05 3C 14 00 00 00 FA 00 FA 00 64 00 2C 01 FF 00 00 00 00 00 00 00 00 00 00 00 CA F5");
             }
@@ -206,7 +206,7 @@ namespace GpsConfig.Tests
             File.WriteAllText(file, "CFG-RATE - 06 08 06 00 FA 00 01 00 00 00\r\nCFG-SBAS - 06 16 08 00 01 03 03 00 51 08 00 00\r\n");
             using (Rig rig = new Rig())
             {
-                Rig.Ui(() => rig.Get<CheckBox>("checkBox1＿SaveToGPSInternal").Checked = true);
+                Rig.Ui(() => rig.Get<CheckBox>("checkBox1_SaveToGPSInternal").Checked = true);
                 rig.Click("button_OpenConfigFilePath", later: true);
                 Rig.FillDialog(file);
                 Assert.True(Rig.Wait(() => rig.Text("textBox_EditConfigFilePath") == file));
