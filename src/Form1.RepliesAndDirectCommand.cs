@@ -40,12 +40,12 @@ namespace G_Rays_I_solnolix
 
                 // Builds a little-endian 32-bit value. For example, bytes 40 42 0F 00 give
                 // 1000000.
-                Temp32 = (int)(St_InputUBX.pPayload[0]);
-                Temp32 |= (int)(St_InputUBX.pPayload[1] << 8);
-                Temp32 |= (int)(St_InputUBX.pPayload[2] << 16);
+                Temp32 = St_InputUBX.pPayload[0];
+                Temp32 |= St_InputUBX.pPayload[1] << 8;
+                Temp32 |= St_InputUBX.pPayload[2] << 16;
                 // If the top byte is 0x80 or more, the result has its sign bit set and is
                 // negative, so it fails the test below.
-                Temp32 |= (int)(St_InputUBX.pPayload[3] << 24);
+                Temp32 |= St_InputUBX.pPayload[3] << 24;
 
                 // Values of 1000 or less leave the text box as it was. Larger values are divided
                 // by 1000 with truncation, so 1000000 shows as 1000.
@@ -57,10 +57,10 @@ namespace G_Rays_I_solnolix
 
                 //----------------------------
                 //PulseLenR
-                Temp32 = (int)(St_InputUBX.pPayload[4]);
-                Temp32 |= (int)(St_InputUBX.pPayload[5] << 8);
-                Temp32 |= (int)(St_InputUBX.pPayload[6] << 16);
-                Temp32 |= (int)(St_InputUBX.pPayload[7] << 24);
+                Temp32 = St_InputUBX.pPayload[4];
+                Temp32 |= St_InputUBX.pPayload[5] << 8;
+                Temp32 |= St_InputUBX.pPayload[6] << 16;
+                Temp32 |= St_InputUBX.pPayload[7] << 24;
 
                 // Uses the same rule as the period: 100000 shows as 100, and values of 1000 or
                 // less are not shown.
@@ -445,18 +445,18 @@ namespace G_Rays_I_solnolix
         {
             if (serialPort1.IsOpen)
             {
-                if (tabControl1_PageConrtorAll.SelectedTab == (TabPage)SBAS)
+                if (tabControl1_PageConrtorAll.SelectedTab == SBAS)
                 {
                     pollingFunction(UBX_CLASS_CFG, (byte)CFG.SBAS);
                 }
-                else if (tabControl1_PageConrtorAll.SelectedTab == (TabPage)UpdateRate)
+                else if (tabControl1_PageConrtorAll.SelectedTab == UpdateRate)
                 {
                     // The update rate page sends two polls in this order. Both go out on class
                     // 0x06.
                     pollingFunction(UBX_CLASS_CFG, (byte)CFG.RATE);
                     pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_TP);
                 }
-                else if (tabControl1_PageConrtorAll.SelectedTab == (TabPage)NAV2Configuration)
+                else if (tabControl1_PageConrtorAll.SelectedTab == NAV2Configuration)
                 {
                     pollingFunction(UBX_CLASS_CFG, UBX_ID_CFG_NAV2);
                 }
@@ -761,7 +761,7 @@ namespace G_Rays_I_solnolix
         private string StrToByte_1Char(string str)
         {
             byte Byte1Char = Convert.ToByte(str, 16);
-            return (str = " 0x" + string.Format("{0:X02}", Byte1Char));
+            return " 0x" + string.Format("{0:X02}", Byte1Char);
         }
 
         private string StrToByte_2Char(string str)
@@ -778,13 +778,13 @@ namespace G_Rays_I_solnolix
         {
 
             byte Byte1Char = byte.Parse(str);
-            return (str = " 0x" + string.Format("{0:X04}", Byte1Char));
+            return " 0x" + string.Format("{0:X04}", Byte1Char);
         }
 
         private string DecStrToWord_2Char(string str)
         {
             byte Byte2Char = byte.Parse(str);
-            return (str = " 0x" + string.Format("{0:X04}", Byte2Char));
+            return " 0x" + string.Format("{0:X04}", Byte2Char);
         }
 
         /// <summary>
@@ -794,13 +794,13 @@ namespace G_Rays_I_solnolix
         private string DecStrToWord_3Char(string str)
         {
             ushort Byte3Char = ushort.Parse(str);
-            return (str = " 0x" + string.Format("{0:X04}", Byte3Char));
+            return " 0x" + string.Format("{0:X04}", Byte3Char);
         }
 
         private string DecStrToWord_4Char(string str)
         {
             ushort Byte4Char = ushort.Parse(str);
-            return (str = " 0x" + string.Format("{0:X04}", Byte4Char));
+            return " 0x" + string.Format("{0:X04}", Byte4Char);
         }
 
         /// <summary>

@@ -242,18 +242,14 @@ namespace G_Rays_I_solnolix
             // payload, then 2 checksum bytes, so the total is the payload length plus 8. A 20-byte
             // payload gives a 28-byte frame.
             int TotalSendLenth = u16Lenth + 8; //封包總長為payload的長度加８ (B5 0x62 MessageClass MessageID Lenth(2BYTE) CK_A CK_B)
-            short PayloadLenth = u16Lenth;     //Payload長度
-
-            short Index = u16Lenth;
-
             byte ck_A = 0;  //ckA暫存
             byte ck_B = 0;  //ckB暫存
 
 
             // The length goes into the frame and into the checksum low byte first. A length of 20
             // gives Lenth_L = 0x14 and Lenth_H = 0.
-            byte Lenth_H = (byte)(Index >> 8);
-            byte Lenth_L = (byte)(Index % 0x100);
+            byte Lenth_H = (byte)(u16Lenth >> 8);
+            byte Lenth_L = (byte)(u16Lenth % 0x100);
 
             // This is an 8-bit Fletcher sum over class, ID, both length bytes and the payload, but
             // not the two sync bytes. Byte addition wraps modulo 256, and ck_B adds up the running
@@ -274,7 +270,7 @@ namespace G_Rays_I_solnolix
 
             // pPayload must hold at least u16Lenth bytes, or this loop and the copy below throw
             // IndexOutOfRangeException before anything is written.
-            for (int i = 0; i < Index; i++)
+            for (int i = 0; i < u16Lenth; i++)
             {
                 ck_A += pPayload[i];
                 ck_B += ck_A;
@@ -299,7 +295,7 @@ namespace G_Rays_I_solnolix
             SendData[3] = B_MessageID;
             SendData[4] = (byte)(u16Lenth % 0x100);
             SendData[5] = (byte)(u16Lenth / 0x100);
-            for (int i = 0; i < PayloadLenth; i++)      //封包payload帶入轉換中
+            for (int i = 0; i < u16Lenth; i++)      //封包payload帶入轉換中
                SendData[i + 6] = pPayload[i];
             SendData[TotalSendLenth - 2] = CK_A;
             SendData[TotalSendLenth - 1] = CK_B;
@@ -655,8 +651,8 @@ namespace G_Rays_I_solnolix
             DataRcd.pPayload[5] = (byte)((onTime >> 8) & 0xFF);
             DataRcd.pPayload[6] = (byte)((onTime >> 16) & 0xFF);
             DataRcd.pPayload[7] = (byte)((onTime >> 24) & 0xFF);             //ON TIME
-            DataRcd.pPayload[8] = (byte)(1);
-            DataRcd.pPayload[9] = (byte)(1);
+            DataRcd.pPayload[8] = 1;
+            DataRcd.pPayload[9] = 1;
             DataRcd.pPayload[12] = 0x32;
             DataRcd.pPayload[13] = 0;
             DataRcd.pPayload[14] = 0x34;
@@ -823,7 +819,7 @@ namespace G_Rays_I_solnolix
             DataRcd.pPayload[0] = mode;
             DataRcd.pPayload[1] = usage;
             DataRcd.pPayload[2] = maxSBAS;
-            DataRcd.pPayload[3] = (byte)0;
+            DataRcd.pPayload[3] = 0;
             DataRcd.pPayload[4] = scanMode2[0];
             DataRcd.pPayload[5] = scanMode2[1];
             DataRcd.pPayload[6] = scanMode2[2];

@@ -582,19 +582,18 @@ namespace G_Rays_I_solnolix
             TYPE_UBX St_UBXInternal;
             string FilePath = AppPath + "default_configuration.txt";
             int totalline = 0;
-            string datafile = FilePath;
 
             if (this.serialPort1.IsOpen == false)
                 System.Windows.Forms.MessageBox.Show("Comport error!!", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-            else if (!System.IO.File.Exists(datafile))
+            else if (!System.IO.File.Exists(FilePath))
                 System.Windows.Forms.MessageBox.Show("Open file error!!", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             else
             {
                 // The three 16-bit fields are packed low byte first into the 6-byte payload. 1000
                 // (0x03E8) becomes E8 03.
                 ushort ClearSection = 1000;
-                ushort TimeOut = (byte)1;
-                ushort LogMask = (byte)0;
+                ushort TimeOut = 1;
+                ushort LogMask = 0;
 
                 St_UBXInternal.pPayload = new byte[6];
                 St_UBXInternal.B_0xB5 = 0xB5;
@@ -618,7 +617,7 @@ namespace G_Rays_I_solnolix
                 // The file is opened for reading only, before the counts are reset. The stream is
                 // left open in the shared field fs, which the FileStreamtimer continues to read
                 // after this method returns.
-                fs = new System.IO.FileStream(datafile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                fs = new System.IO.FileStream(FilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 // This counts LF bytes one at a time to set the progress bar's maximum. A last
                 // line with no trailing newline is not counted. An empty file gives 0.
                 for (int i = 0; i < fs.Length; i++)  // 算總行數
