@@ -8,11 +8,11 @@ using Xunit;
 
 namespace GpsConfig.Tests
 {
-    /// <summary>One test a job of shared/JOBS.md, run through the real form and the receiver stand-in.</summary>
+    /// <summary>One test for each job a user does, run through the real form and the receiver stand-in.</summary>
     public class JobTests
     {
         [Fact]
-        public void Job01_StartOpensTheTabsRestoresTheRegistryAndFindsTheReceiver()
+        public void StartOpensTheTabsRestoresTheRegistryAndFindsTheReceiver()
         {
             using (Rig first = new Rig()) { }
             using (RegistryKey key = Rig.ProgramKey(true))
@@ -31,7 +31,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job02_ConnectButtonClosesAndReopensThePort()
+        public void ConnectButtonClosesAndReopensThePort()
         {
             using (Rig rig = new Rig())
             {
@@ -50,7 +50,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job03_LiveViewScrollsSentencesAndPinsACheckedType()
+        public void LiveViewScrollsSentencesAndPinsACheckedType()
         {
             using (Rig rig = new Rig())
             {
@@ -74,7 +74,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job04_OutputPortSettingsArePolledAndSet()
+        public void OutputPortSettingsArePolledAndSet()
         {
             using (Rig rig = new Rig())
             {
@@ -96,7 +96,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job05_MessageRatesArePolledAndSet()
+        public void MessageRatesArePolledAndSet()
         {
             using (Rig rig = new Rig())
             {
@@ -115,7 +115,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job06_UpdateRateIsPolledAndSetInHzOrMilliseconds()
+        public void UpdateRateIsPolledAndSetInHzOrMilliseconds()
         {
             using (Rig rig = new Rig())
             {
@@ -138,7 +138,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job07_FixLedPeriodAndOnTimeAreSent()
+        public void FixLedPeriodAndOnTimeAreSent()
         {
             using (Rig rig = new Rig())
             {
@@ -151,7 +151,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job08_ColdStartSendsTheResetMask()
+        public void ColdStartSendsTheResetMask()
         {
             using (Rig rig = new Rig())
             {
@@ -162,7 +162,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job09_SbasIsPolledAndSetWithAPresetMask()
+        public void SbasIsPolledAndSetWithAPresetMask()
         {
             using (Rig rig = new Rig())
             {
@@ -181,7 +181,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job10_NavigationSettingsArePolledAndSet()
+        public void NavigationSettingsArePolledAndSet()
         {
             using (Rig rig = new Rig())
             {
@@ -200,7 +200,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job11_BatchConfigurationSendsAFileLineByLine()
+        public void BatchConfigurationSendsAFileLineByLine()
         {
             string file = Path.Combine(Rig.Folder, "batch-job.txt");
             File.WriteAllText(file, "CFG-RATE - 06 08 06 00 FA 00 01 00 00 00\r\nCFG-SBAS - 06 16 08 00 01 03 03 00 51 08 00 00\r\n");
@@ -220,7 +220,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job12_SaveToFileWritesEveryReplyInTheBatchFormat()
+        public void SaveToFileWritesEveryReplyInTheBatchFormat()
         {
             string file = Path.Combine(Rig.Folder, "saved.txt");
             string batch = Path.Combine(Rig.Folder, "tp-line.txt");
@@ -250,7 +250,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job13_RevertToDefaultReplaysTheFactoryFile()
+        public void RevertToDefaultReplaysTheFactoryFile()
         {
             using (Rig rig = new Rig())
             {
@@ -278,7 +278,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job14_SaveMenuSendsCfgCfgOnceASettingWasSent()
+        public void SaveMenuSendsCfgCfgOnceASettingWasSent()
         {
             using (Rig rig = new Rig())
             {
@@ -292,7 +292,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job15_DirectCommandBuildsThePreviewAndSendsIt()
+        public void DirectCommandBuildsThePreviewAndSendsIt()
         {
             using (Rig rig = new Rig())
             {
@@ -310,7 +310,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job16_LanguageSwitchesCaptionsAndClosingSavesTheSettings()
+        public void LanguageSwitchesCaptionsAndClosingSavesTheSettings()
         {
             using (Rig rig = new Rig())
             {
@@ -336,7 +336,7 @@ namespace GpsConfig.Tests
         }
 
         [Fact]
-        public void Job17_AboutShowsTheVersionAndTheHelpPageShips()
+        public void AboutShowsTheVersionAndTheHelpPageShips()
         {
             using (Rig rig = new Rig(withReceiver: false))
             {
